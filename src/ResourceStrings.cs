@@ -183,6 +183,12 @@ internal static partial class ResourceStrings
                     string name = stringBuilder.ToString();
 
                     manifestResourceStream = assembly.GetManifestResourceStream(name);
+                    // The string table is not part of this build: each string stands in as its own
+                    // number and a bar, which keeps it a valid file-dialog filter.
+                    if (manifestResourceStream == null)
+                    {
+                        return k.ToString() + "|";
+                    }
 
                     int up2 = 1;
                     System.Diagnostics.StackTrace stackTrace = new System.Diagnostics.StackTrace(up2, false);

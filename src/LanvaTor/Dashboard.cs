@@ -108,7 +108,7 @@ namespace LanvaTor
         int msgFileNameUniqueWiseId = 0;
         string emailFindMethod = string.Empty;
         int totalmessage = 0;
-        char[] illegalChar = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '[', ']', '^', '`', '~', '\t', '\n' };
+        internal static char[] illegalChar = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '[', ']', '^', '`', '~', '\t', '\n' };
         char[] illegalCharWithData = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '(', ')', ' ' };
 
         string[] allIllegalCharArray = new string[] {
