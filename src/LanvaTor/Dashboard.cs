@@ -1522,6 +1522,7 @@ namespace LanvaTor
 
         private void dashboard_Load(object sender, EventArgs e)
         {
+            CopyBackgroundImageOutlook();
         }
 
         private void CopyBackgroundImageOutlook()

@@ -64,7 +64,7 @@ namespace LanvaTor
             {
                 return messages;
             }
-            if (node.Tag != null && node.Tag.ToString() == ResourceStrings.GetString(-887109135))
+            if (IsMessageFolder(node))
             {
                 foreach (FileInfo file in new DirectoryInfo(path).EnumerateFiles())
                 {
@@ -84,6 +84,14 @@ namespace LanvaTor
         }
 
         /// <summary>
+        /// Whether the node stands for a folder of one-file messages, as Dashboard.MessageOut tells it.
+        /// </summary>
+        private static bool IsMessageFolder(TreeNode node)
+        {
+            return node.Tag != null && node.Tag.ToString() == ResourceStrings.GetString(-887109135);
+        }
+
+        /// <summary>
         /// Writes every message of each mailbox node into a folder of its own, named for the mailbox.
         /// </summary>
         internal static int ExportMailboxes(IEnumerable<TreeNode> nodes, string emailFindMethod, string folder, int format)
@@ -97,7 +105,7 @@ namespace LanvaTor
                     continue;
                 }
                 string path = MailboxPath(node, emailFindMethod);
-                if (node.Tag.ToString() == ResourceStrings.GetString(-887109135))
+                if (IsMessageFolder(node))
                 {
                     path = Path.GetDirectoryName(path);
                 }

@@ -15,6 +15,7 @@ namespace LanvaTor
         private System.Windows.Forms.Label dateLabel;
         private System.Windows.Forms.WebBrowser bodyBrowser;
         private System.Windows.Forms.ListBox attachmentsListBox;
+        private System.Windows.Forms.Button closeButton;
 
         public MessagePreviewDialog(MapiMessage message)
         {
@@ -40,6 +41,7 @@ namespace LanvaTor
             this.dateLabel = new System.Windows.Forms.Label();
             this.bodyBrowser = new System.Windows.Forms.WebBrowser();
             this.attachmentsListBox = new System.Windows.Forms.ListBox();
+            this.closeButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // fromLabel
@@ -84,11 +86,22 @@ namespace LanvaTor
             this.attachmentsListBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.attachmentsListBox.Location = new System.Drawing.Point(12, 391);
             this.attachmentsListBox.Name = "attachmentsListBox";
-            this.attachmentsListBox.Size = new System.Drawing.Size(560, 60);
+            this.attachmentsListBox.Size = new System.Drawing.Size(479, 60);
             this.attachmentsListBox.TabIndex = 0;
+            // 
+            // closeButton
+            // 
+            this.closeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.closeButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.closeButton.Location = new System.Drawing.Point(497, 428);
+            this.closeButton.Name = "closeButton";
+            this.closeButton.Size = new System.Drawing.Size(75, 23);
+            this.closeButton.TabIndex = 1;
+            this.closeButton.Text = "Close";
             // 
             // MessagePreviewDialog
             // 
+            this.CancelButton = this.closeButton;
             this.ClientSize = new System.Drawing.Size(584, 461);
             this.Controls.Add(this.fromLabel);
             this.Controls.Add(this.toLabel);
@@ -97,6 +110,7 @@ namespace LanvaTor
             this.Controls.Add(this.dateLabel);
             this.Controls.Add(this.bodyBrowser);
             this.Controls.Add(this.attachmentsListBox);
+            this.Controls.Add(this.closeButton);
             this.Name = "MessagePreviewDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Preview";
