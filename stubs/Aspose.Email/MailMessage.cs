@@ -122,7 +122,7 @@ namespace Aspose.Email
                     }
                     break;
                 case SaveOptions.SaveFormat.Html:
-                    File.WriteAllText(path, this.HtmlPage(), Encoding.UTF8);
+                    File.WriteAllText(path, this.HtmlPage());
                     break;
                 default:
                     this.SaveMhtml(path);

@@ -120,7 +120,7 @@ namespace Aspose.Email.Mapi
                 if (text == null)
                 {
                     text = Regex.Replace(this.BodyHtml, "<(script|style)\\b.*?</\\1>", string.Empty, RegexOptions.Singleline | RegexOptions.IgnoreCase);
-                    text = Regex.Replace(text, "<br\\s*/?>|</p>|</div>", "\n", RegexOptions.IgnoreCase);
+                    text = Regex.Replace(text, "<br\\s*/?>|</(p|div|h[1-6]|li|tr)>", "\n", RegexOptions.IgnoreCase);
                     text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", string.Empty));
                 }
                 StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\f0\\fs20 ");
