@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Aspose.Email;
+using Aspose.Email.Mapi;
+using Aspose.Email.Storage.Mbox;
+using Xunit;
+
+namespace LanvaTor.Tests
+{
+    public class ReadingTests
+    {
+        [Fact]
+        public void OpenBuildsATreeOfEveryMailboxWithItsCount()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.MailFolder();
+                MailTreeNode root = TestSupport.Tree(dashboard, folder);
+                string count = ResourceStrings.GetString(-887109163);
+                Assert.StartsWith("Inbox" + count + "3", TestSupport.Node(root, "Inbox").Text);
+                Assert.StartsWith("Sent.mbox" + count + "1", TestSupport.Node(root, "Sent.mbox").Text);
+                Assert.StartsWith("Archive" + count + "1", TestSupport.Node(root, "Archive").Text);
+                Assert.StartsWith("notes.txt" + count + "0", TestSupport.Node(root, "notes.txt").Text);
+                Assert.Equal(4, TestSupport.Field<int>(dashboard, "totalmessage"));
+            }
+        }
+
+        [Fact]
+        public void AFolderWithNoMailboxGivesNoMailboxNode()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.TempFolder();
+                Directory.CreateDirectory(Path.Combine(folder, "empty"));
+                MailTreeNode root = TestSupport.Tree(dashboard, folder);
+                Assert.DoesNotContain(TestSupport.All(root.Nodes).OfType<MailTreeNode>(), n => n.GetFile_Path() != null);
+                Assert.Equal(0, TestSupport.Field<int>(dashboard, "totalmessage"));
+            }
+        }
+
+        [Fact]
+        public void AMailboxListsItsMessagesAndTheFirstFillsTheHeader()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
+                ListView list = TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Inbox"));
+                Assert.Equal(3, list.Items.Count);
+                Assert.Equal(new[] { 0, 3, 0 }, list.Items.Cast<ListViewItem>().Select(i => i.ImageIndex));
+                ListViewItem second = list.Items[1];
+                Assert.StartsWith("Carol", second.SubItems[1].Text);
+                Assert.StartsWith("Bob Example", second.SubItems[2].Text);
+                Assert.Equal("Unread with PDF", second.SubItems[3].Text);
+                Assert.Contains("2025", second.SubItems[4].Text);
+                Assert.True(list.Items[0].Selected);
+                Assert.EndsWith("3", TestSupport.Field<ToolStripStatusLabel>(dashboard, "lbltxt").Text);
+
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Application.DoEvents();
+                Assert.EndsWith("Unread with PDF", TestSupport.Field<Label>(dashboard, "lblSubject").Text);
+                Assert.EndsWith("Carol", TestSupport.Field<Label>(dashboard, "lblfrom").Text);
+                ListView attachments = TestSupport.Field<ListView>(dashboard, "lvAttachments");
+                Assert.Equal("report.pdf", attachments.Items.Cast<ListViewItem>().Single().Text);
+
+                TabControl tabs = TestSupport.Field<TabControl>(dashboard, "tabControl1");
+                TestSupport.Call(dashboard, "prvTxt_Click", dashboard, EventArgs.Empty);
+                Assert.Equal(1, tabs.SelectedIndex);
+                Panel addresses = TestSupport.Field<Panel>(dashboard, "panel1");
+                bool shown = addresses.Visible;
+                TestSupport.Call(dashboard, "lblDetails_Click", dashboard, EventArgs.Empty);
+                Assert.Equal(0, tabs.SelectedIndex);
+                Assert.NotEqual(shown, addresses.Visible);
+            }
+        }
+
+        [Fact]
+        public void ReadAndAttachmentFlagsPickTheIcon()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.TempFolder();
+                string attached = TestSupport.Inbox.Split(new[] { "\n\nFrom " }, StringSplitOptions.None)[1];
+                File.WriteAllText(Path.Combine(folder, "Flags"), TestSupport.Message("Plain", string.Empty) +
+                    "\nFrom " + attached.Replace("MIME-Version", "X-Mozilla-Status: 0001\nMIME-Version"));
+                ListView list = TestSupport.ShowMailbox(dashboard, TestSupport.Node(TestSupport.Tree(dashboard, folder), "Flags"));
+                Assert.Equal(new[] { 2, 1 }, list.Items.Cast<ListViewItem>().Select(i => i.ImageIndex));
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoMboxHoldsNoMessage()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
+                Assert.Empty(TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "notes.txt")).Items);
+                MboxrdStorageReader reader = new MboxrdStorageReader(new MemoryStream(Encoding.ASCII.GetBytes("Hello\nFrom here\n")), false);
+                Assert.Equal(0, reader.GetTotalItemsCount());
+                Assert.Null(reader.ReadNextMessage());
+            }
+        }
+
+        [Fact]
+        public void MboxrdFromLinesLoseOneEscape()
+        {
+            MboxrdStorageReader reader = new MboxrdStorageReader(new MemoryStream(Encoding.ASCII.GetBytes(TestSupport.Inbox)), false);
+            MailMessage first = reader.ReadNextMessage();
+            Assert.Equal(3, reader.GetTotalItemsCount());
+            Assert.Contains("Hello Bob.\nFrom the archive.\n&gt;From deeper.\n</pre>", MapiMessage.FromMailMessage(first).BodyHtml);
+            Assert.Equal("Unread with PDF", reader.ReadNextMessage().Subject);
+            Assert.Equal("HTML only", reader.ReadNextMessage().Subject);
+            Assert.Null(reader.ReadNextMessage());
+        }
+
+        [Fact]
+        public void AMessageFolderListsItsEmlAndEmlxFiles()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.TempFolder();
+                string messages = Path.Combine(folder, "Saved", ResourceStrings.GetString(-887109135));
+                Directory.CreateDirectory(messages);
+                string eml = TestSupport.Message("From eml", "Status: RO\n");
+                File.WriteAllText(Path.Combine(messages, "1.eml"), eml.Substring(eml.IndexOf('\n') + 1));
+                byte[] emlx = Encoding.ASCII.GetBytes(TestSupport.Message("From emlx", string.Empty).Substring(eml.IndexOf('\n') + 1));
+                File.WriteAllText(Path.Combine(messages, "2.emlx"), emlx.Length.ToString().PadRight(10) + "\n" + Encoding.ASCII.GetString(emlx) + "<?xml version=\"1.0\"?><plist version=\"1.0\"><dict/></plist>\n");
+
+                MailTreeNode node = TestSupport.All(TestSupport.Tree(dashboard, folder).Nodes).OfType<MailTreeNode>().Single(n => n.GetFile_Path() == messages);
+                Assert.Equal(ResourceStrings.GetString(-887109135), node.Tag);
+                Assert.Equal(2, node.GetFCount());
+                ListView list = TestSupport.ShowMailbox(dashboard, node);
+                Assert.Equal(new[] { "From eml", "From emlx" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s));
+            }
+        }
+
+        [Fact]
+        public void StopEndsTheReadAndShowsTheCount()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
+                TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Inbox"));
+                TestSupport.Field<ToolStripStatusLabel>(dashboard, "prsLblept").Visible = true;
+                TestSupport.Call(dashboard, "clrefresh_Click", dashboard, EventArgs.Empty);
+                Assert.False(TestSupport.Field<ToolStripStatusLabel>(dashboard, "prsLblept").Visible);
+                Assert.EndsWith("3", TestSupport.Field<ToolStripStatusLabel>(dashboard, "lbltxt").Text);
+            }
+        }
+
+        [Fact]
+        public void TheProfileSearchAtStartFindsNothingAndDoesNoHarm()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                TestSupport.Call(dashboard, "dashboard_Load", dashboard, EventArgs.Empty);
+                Assert.Empty(TestSupport.Field<TreeView>(dashboard, "foldertreeView").Nodes);
+                Assert.False(TestSupport.Field<PictureBox>(dashboard, "picBckGround").Visible);
+            }
+        }
+
+        [Fact]
+        public void AMessageIsWrittenInEveryFormatAndItsAttachmentSaved()
+        {
+            string folder = TestSupport.TempFolder();
+            MboxrdStorageReader reader = new MboxrdStorageReader(new FileStream(Path.Combine(TestSupport.MailFolder(), "Inbox"), FileMode.Open, FileAccess.Read), false);
+            reader.ReadNextMessage();
+            MailMessage message = reader.ReadNextMessage();
+            string Saved(string name, SaveOptions options)
+            {
+                message.Save(Path.Combine(folder, name), options);
+                return File.ReadAllText(Path.Combine(folder, name));
+            }
+            Saved("m.eml", SaveOptions.DefaultEml);
+            Assert.Equal("Unread with PDF", MailMessage.Load(Path.Combine(folder, "m.eml")).Subject);
+            Saved("m.msg", SaveOptions.DefaultMsg);
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 }, File.ReadAllBytes(Path.Combine(folder, "m.msg")).Take(8));
+            Assert.Contains("See the report.", Saved("m.html", SaveOptions.DefaultHtml));
+            string mhtml = Saved("m.mhtml", SaveOptions.DefaultMhtml);
+            Assert.Contains("multipart/related", mhtml);
+            Assert.DoesNotContain("\n", mhtml.Replace("\r\n", string.Empty));
+            MapiMessage mapi = MapiMessage.FromMailMessage(message);
+            Assert.StartsWith("{\\rtf1", mapi.BodyRtf);
+            Assert.Contains("See the report.", mapi.BodyRtf);
+            mapi.Attachments[0].Save(Path.Combine(folder, "report.pdf"));
+            Assert.Equal(TestSupport.Pdf, File.ReadAllText(Path.Combine(folder, "report.pdf")));
+        }
+    }
+}
