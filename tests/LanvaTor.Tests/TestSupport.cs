@@ -176,21 +176,20 @@ namespace LanvaTor.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer closes every dialog of type T that it opens; returns how
-        /// many it closed.
+        /// Runs the action while a timer closes every dialog that it opens; gives those dialogs.
         /// </summary>
-        internal static int CloseDialogs<T>(Action action) where T : Form
+        internal static List<Form> CloseDialogs(Action action)
         {
-            int closed = 0;
+            List<Form> closed = new List<Form>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
                 timer.Interval = 50;
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (T dialog in Application.OpenForms.OfType<T>().ToList())
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
                         dialog.Close();
-                        closed++;
+                        closed.Add(dialog);
                     }
                 };
                 timer.Start();
