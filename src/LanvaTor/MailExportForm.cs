@@ -17,6 +17,11 @@ namespace LanvaTor
     {
         internal static readonly string[] Formats = new string[] { "MSG", "EML", "RTF", "HTML", "MHTML" };
 
+        /// <summary>
+        /// How each format is saved; RTF has none, its text is written as the RTF save handler writes it.
+        /// </summary>
+        private static readonly SaveOptions[] FormatOptions = new SaveOptions[] { SaveOptions.DefaultMsg, SaveOptions.DefaultEml, null, SaveOptions.DefaultHtml, SaveOptions.DefaultMhtml };
+
         protected System.Windows.Forms.Panel optionsPanel;
         private System.Windows.Forms.Label formatLabel;
         private System.Windows.Forms.ComboBox formatComboBox;
@@ -126,13 +131,13 @@ namespace LanvaTor
         internal static string Write(MapiMessage message, string folder, int format)
         {
             string path = UniquePath(Path.Combine(folder, FileName(message.Subject)), "." + Formats[format].ToLowerInvariant());
-            if (Formats[format] == "RTF")
+            if (FormatOptions[format] == null)
             {
                 File.WriteAllText(path, message.BodyRtf);
             }
             else
             {
-                message.Save(path, new SaveOptions[] { SaveOptions.DefaultMsg, SaveOptions.DefaultEml, null, SaveOptions.DefaultHtml, SaveOptions.DefaultMhtml }[format]);
+                message.Save(path, FormatOptions[format]);
             }
             return path;
         }

@@ -80,7 +80,8 @@ namespace Aspose.Email.Storage.Mbox
                 }
             }
             // The blank line before the next "From " line separates the messages.
-            if (previous != null && (line == null || previous[0] != '\n' && !(previous.Length == 2 && previous[0] == '\r')))
+            bool separator = line != null && previous != null && (previous[0] == '\n' || (previous[0] == '\r' && previous.Length == 2));
+            if (previous != null && !separator)
             {
                 message.Write(previous, 0, previous.Length);
             }
