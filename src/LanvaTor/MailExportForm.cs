@@ -22,7 +22,7 @@ namespace LanvaTor
         /// </summary>
         private static readonly SaveOptions[] FormatOptions = new SaveOptions[] { SaveOptions.DefaultMsg, SaveOptions.DefaultEml, null, SaveOptions.DefaultHtml, SaveOptions.DefaultMhtml };
 
-        protected System.Windows.Forms.Panel optionsPanel;
+        private System.Windows.Forms.Panel optionsPanel;
         private System.Windows.Forms.Label formatLabel;
         private System.Windows.Forms.ComboBox formatComboBox;
         private System.Windows.Forms.Label folderLabel;
