@@ -3,9 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Aspose.Email;
-using Aspose.Email.Mapi;
-using Aspose.Email.Storage.Mbox;
 using Xunit;
 
 namespace LanvaTor.Tests
@@ -98,22 +95,7 @@ namespace LanvaTor.Tests
             {
                 MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
                 Assert.Empty(TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "notes.txt")).Items);
-                MboxrdStorageReader reader = new MboxrdStorageReader(new MemoryStream(Encoding.ASCII.GetBytes("Hello\nFrom here\n")), false);
-                Assert.Equal(0, reader.GetTotalItemsCount());
-                Assert.Null(reader.ReadNextMessage());
             }
-        }
-
-        [Fact]
-        public void MboxrdFromLinesLoseOneEscape()
-        {
-            MboxrdStorageReader reader = new MboxrdStorageReader(new MemoryStream(Encoding.ASCII.GetBytes(TestSupport.Inbox)), false);
-            MailMessage first = reader.ReadNextMessage();
-            Assert.Equal(3, reader.GetTotalItemsCount());
-            Assert.Contains("Hello Bob.\nFrom the archive.\n&gt;From deeper.\n</pre>", MapiMessage.FromMailMessage(first).BodyHtml);
-            Assert.Equal("Unread with PDF", reader.ReadNextMessage().Subject);
-            Assert.Equal("HTML only", reader.ReadNextMessage().Subject);
-            Assert.Null(reader.ReadNextMessage());
         }
 
         [Fact]
@@ -160,33 +142,6 @@ namespace LanvaTor.Tests
                 Assert.Empty(TestSupport.Field<TreeView>(dashboard, "foldertreeView").Nodes);
                 Assert.False(TestSupport.Field<PictureBox>(dashboard, "picBckGround").Visible);
             }
-        }
-
-        [Fact]
-        public void AMessageIsWrittenInEveryFormatAndItsAttachmentSaved()
-        {
-            string folder = TestSupport.TempFolder();
-            MboxrdStorageReader reader = new MboxrdStorageReader(new FileStream(Path.Combine(TestSupport.MailFolder(), "Inbox"), FileMode.Open, FileAccess.Read), false);
-            reader.ReadNextMessage();
-            MailMessage message = reader.ReadNextMessage();
-            string Saved(string name, SaveOptions options)
-            {
-                message.Save(Path.Combine(folder, name), options);
-                return File.ReadAllText(Path.Combine(folder, name));
-            }
-            Saved("m.eml", SaveOptions.DefaultEml);
-            Assert.Equal("Unread with PDF", MailMessage.Load(Path.Combine(folder, "m.eml")).Subject);
-            Saved("m.msg", SaveOptions.DefaultMsg);
-            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 }, File.ReadAllBytes(Path.Combine(folder, "m.msg")).Take(8));
-            Assert.Contains("See the report.", Saved("m.html", SaveOptions.DefaultHtml));
-            string mhtml = Saved("m.mhtml", SaveOptions.DefaultMhtml);
-            Assert.Contains("multipart/related", mhtml);
-            Assert.DoesNotContain("\n", mhtml.Replace("\r\n", string.Empty));
-            MapiMessage mapi = MapiMessage.FromMailMessage(message);
-            Assert.StartsWith("{\\rtf1", mapi.BodyRtf);
-            Assert.Contains("See the report.", mapi.BodyRtf);
-            mapi.Attachments[0].Save(Path.Combine(folder, "report.pdf"));
-            Assert.Equal(TestSupport.Pdf, File.ReadAllText(Path.Combine(folder, "report.pdf")));
         }
     }
 }

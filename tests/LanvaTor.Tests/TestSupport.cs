@@ -58,8 +58,6 @@ namespace LanvaTor.Tests
             "\n" +
             "<html><body><h1>Hello</h1><p>This is <b>HTML</b> only.</p></body></html>\n";
 
-        internal const string Pdf = "%PDF-1.4 test";
-
         /// <summary>
         /// A new folder with the mbox Inbox (three messages), the mbox Sent.mbox, sub/Archive and a
         /// text file that is no mbox.
