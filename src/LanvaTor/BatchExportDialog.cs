@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace LanvaTor
@@ -23,18 +22,6 @@ namespace LanvaTor
         protected override int Export(string folder, int format)
         {
             return ExportMailboxes(AllNodes(treeView.Nodes), emailFindMethod, folder, format);
-        }
-
-        private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode child in AllNodes(node.Nodes))
-                {
-                    yield return child;
-                }
-            }
         }
     }
 }

@@ -126,6 +126,21 @@ namespace LanvaTor
         }
 
         /// <summary>
+        /// Every node of the tree, each before its children.
+        /// </summary>
+        internal static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in AllNodes(node.Nodes))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        /// <summary>
         /// Writes one message into the folder in one of the five formats, under a name of its own.
         /// </summary>
         internal static string Write(MapiMessage message, string folder, int format)

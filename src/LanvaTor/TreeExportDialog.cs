@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LanvaTor
@@ -24,9 +24,7 @@ namespace LanvaTor
 
         protected override int Export(string folder, int format)
         {
-            List<TreeNode> ticked = new List<TreeNode>();
-            AddTicked(exportTreeView.Nodes, ticked);
-            return ExportMailboxes(ticked, emailFindMethod, folder, format);
+            return ExportMailboxes(AllNodes(exportTreeView.Nodes).Where(n => n.Checked).Select(n => (TreeNode)n.Tag), emailFindMethod, folder, format);
         }
 
         private static void CopyNodes(TreeNodeCollection from, TreeNodeCollection to)
@@ -37,18 +35,6 @@ namespace LanvaTor
                 copy.Tag = node;
                 to.Add(copy);
                 CopyNodes(node.Nodes, copy.Nodes);
-            }
-        }
-
-        private static void AddTicked(TreeNodeCollection nodes, List<TreeNode> ticked)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (node.Checked)
-                {
-                    ticked.Add((TreeNode)node.Tag);
-                }
-                AddTicked(node.Nodes, ticked);
             }
         }
 

@@ -53,7 +53,7 @@ namespace LanvaTor.Tests
                 TestSupport.Tree(dashboard, TestSupport.MailFolder());
                 TreeExportDialog dialog = new TreeExportDialog(TestSupport.Field<TreeView>(dashboard, "foldertreeView"), string.Empty);
                 TreeView ticks = TestSupport.Field<TreeView>(dialog, "exportTreeView");
-                TestSupport.All(ticks.Nodes).Single(n => n.Text.StartsWith("Inbox")).Checked = true;
+                MailExportForm.AllNodes(ticks.Nodes).Single(n => n.Text.StartsWith("Inbox")).Checked = true;
                 string folder = TestSupport.TempFolder();
                 Assert.Equal("3 messages written.", Export(dialog, "MSG", folder));
                 Assert.Equal(new[] { "Inbox/HTML only.msg", "Inbox/Read message.msg", "Inbox/Unread with PDF.msg" }, Files(folder, "*"));

@@ -136,19 +136,7 @@ namespace LanvaTor.Tests
 
         internal static MailTreeNode Node(TreeNode root, string fileName)
         {
-            return All(root.Nodes).OfType<MailTreeNode>().First(n => n.GetFile_Path() != null && Path.GetFileName(n.GetFile_Path()) == fileName);
-        }
-
-        internal static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode child in All(node.Nodes))
-                {
-                    yield return child;
-                }
-            }
+            return MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>().First(n => n.GetFile_Path() != null && Path.GetFileName(n.GetFile_Path()) == fileName);
         }
 
         /// <summary>
