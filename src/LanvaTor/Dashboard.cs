@@ -12,6 +12,7 @@ using Aspose.Email.Storage.Mbox;
 using Aspose.Email;
 using LanvaTor;
 using TreeksLicensingLibrary2.EasyIntegration;
+using Ganss.Xss;
 namespace LanvaTor
 {
     public sealed class Dashboard : Form
@@ -255,16 +256,19 @@ namespace LanvaTor
                     nThread.Abort();
                 }
 
-                if (this.foldertreeView.Nodes.Count > 0)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    foldertreeView.Nodes[0].EnsureVisible();
-                }
+                    if (this.foldertreeView.Nodes.Count > 0)
+                    {
+                        foldertreeView.Nodes[0].EnsureVisible();
+                    }
 
-                if (totalmessage <= 0)
-                {
-                    MessageBox.Show(ResourceStrings.GetString(-887107778), ResourceStrings.GetString(-887109387), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    foldertreeView.Nodes.Clear();
-                }
+                    if (result == DialogResult.OK && totalmessage <= 0)
+                    {
+                        MessageBox.Show(ResourceStrings.GetString(-887107778), ResourceStrings.GetString(-887109387), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        foldertreeView.Nodes.Clear();
+                    }
+                });
             }
             catch (Exception)
             {
@@ -329,7 +333,7 @@ namespace LanvaTor
             {
                 var enumerableFileList = GetFilesWithExtensions(directoryInfo, new[] { ResourceStrings.GetString(-887109497), ResourceStrings.GetString(-887109485), ResourceStrings.GetString(-887109473), ResourceStrings.GetString(-887109462) });
 
-                if (Enumerable.Count(enumerableFileList) > 0)
+                if (Enumerable.Count(enumerableFileList) > 0 || directoryInfo.EnumerateDirectories().Any())
                 {
                     dirNode = new TreeNode(directoryInfo.Name);
                     dirNode.Name = directoryInfo.Name;
@@ -345,6 +349,7 @@ namespace LanvaTor
                             FileStream fileStream = new FileStream(mboxFile, FileMode.Open, FileAccess.Read);
                             MboxrdStorageReader fileReader = new MboxrdStorageReader(fileStream, false);
                             childNode = new TreeNode(mboxName + ResourceStrings.GetString(-887109589) + fileReader.GetTotalItemsCount().ToString() + ResourceStrings.GetString(-887109584));
+                            fileReader.Dispose();
                             childNode.Name = mboxFile;
                             childNode.Tag = ResourceStrings.GetString(-887109566);
                             childNode.ImageIndex = 3;
@@ -360,6 +365,10 @@ namespace LanvaTor
                         {
                             dirNode.Nodes.Add(child);
                         }
+                    }
+                    if (dirNode.Nodes.Count == 0)
+                    {
+                        dirNode = null;
                     }
                 }
                 else
@@ -418,6 +427,7 @@ namespace LanvaTor
                             MboxrdStorageReader mboxrdStorageReader = new MboxrdStorageReader(fileStream, false);
                             int mboxFileCount = mboxrdStorageReader.GetTotalItemsCount();
                             string mailshowfile = fileinfo[0].Name + ResourceStrings.GetString(-887109163) + mboxrdStorageReader.GetTotalItemsCount().ToString() + ResourceStrings.GetString(-887109584);
+                            mboxrdStorageReader.Dispose();
                             var rnode = FindNode(rootNode, mailshowfile);
                             if (rnode.Text != mailshowfile)
                             {
@@ -486,6 +496,7 @@ namespace LanvaTor
                                 FileStream fileStream = new FileStream(file.FullName, FileMode.Open, FileAccess.Read);
                                 MboxrdStorageReader mboxrdStorageReader = new MboxrdStorageReader(fileStream, false);
                                 int mboxfilecount = mboxrdStorageReader.GetTotalItemsCount();
+                                mboxrdStorageReader.Dispose();
                                 childNode = new MailTreeNode(file.Name + ResourceStrings.GetString(-887109163) + mboxfilecount.ToString() + ResourceStrings.GetString(-887109584));
                                 childNode.Dofile_Path(file.FullName);
                                 try
@@ -589,6 +600,7 @@ namespace LanvaTor
                     {
                         e.Node.SelectedImageIndex = 3;
                         FileStream fileStream = new FileStream(e.Node.Name, FileMode.Open, FileAccess.Read);
+                        mboxReader?.Dispose();
                         mboxReader = new MboxrdStorageReader(fileStream, false);
                     }
                     else
@@ -599,7 +611,7 @@ namespace LanvaTor
 
                     if (nThread != null)
                     {
-                        if (nThread.ThreadState == System.Threading.ThreadState.Running)
+                        if (nThread.IsAlive)
                         {
                             nThread.Abort();
                         }
@@ -621,7 +633,7 @@ namespace LanvaTor
                     {
                         if (nThread != null)
                         {
-                            if (nThread.ThreadState == System.Threading.ThreadState.Running)
+                            if (nThread.IsAlive)
                             {
                                 nThread.Abort();
                             }
@@ -635,11 +647,12 @@ namespace LanvaTor
                     {
                         DirectoryInfo di = new DirectoryInfo(e.Node.FullPath);
                         FileStream fileStream = new FileStream(((MailTreeNode)e.Node).GetFile_Path(), FileMode.Open, FileAccess.Read);
+                        mboxReader?.Dispose();
                         mboxReader = new MboxrdStorageReader(fileStream, false);
 
                         if (nThread != null)
                         {
-                            if (nThread.ThreadState == System.Threading.ThreadState.Running)
+                            if (nThread.IsAlive)
                             {
                                 nThread.Abort();
                             }
@@ -690,13 +703,14 @@ namespace LanvaTor
                     {
                         item.ImageIndex = 2;
                     }
-                    item.SubItems.Add(objMessage.From.DisplayName + ResourceStrings.GetString(-887109237) + objMessage.From.Address + ResourceStrings.GetString(-887109229));
+                    item.SubItems.Add(objMessage.From?.DisplayName + ResourceStrings.GetString(-887109237) + objMessage.From?.Address + ResourceStrings.GetString(-887109229));
                     try
                     {
                         item.SubItems.Add(objMessage.To[0].DisplayName + ResourceStrings.GetString(-887109237) + objMessage.To[0].Address + ResourceStrings.GetString(-887109229));
                     }
                     catch (Exception)
                     {
+                        item.SubItems.Add(string.Empty);
                     }
                     item.SubItems.Add(objMessage.Subject);
                     item.SubItems.Add(objMessage.Date.ToLongDateString() + ResourceStrings.GetString(-887109221) + objMessage.Date.ToLongTimeString());
@@ -705,13 +719,17 @@ namespace LanvaTor
                         lvCalender.Items.Add(item);
                     });
 
-                    try
+                    bool read = false;
+                    while (!read)
                     {
-                        objMessage = mboxReader.ReadNextMessage();
-                    }
-                    catch (Exception)
-                    {
-                        continue;
+                        try
+                        {
+                            objMessage = mboxReader.ReadNextMessage();
+                            read = true;
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                     msgFileNameUniqueWiseId++;
                 }
@@ -774,11 +792,12 @@ namespace LanvaTor
 
                     try
                     {
-                        item.SubItems.Add(objMessage.From.DisplayName + ResourceStrings.GetString(-887109237) + objMessage.From.Address + ResourceStrings.GetString(-887109229));
+                        item.SubItems.Add(objMessage.From?.DisplayName + ResourceStrings.GetString(-887109237) + objMessage.From?.Address + ResourceStrings.GetString(-887109229));
                         item.SubItems.Add(objMessage.To[0].DisplayName + ResourceStrings.GetString(-887109237) + objMessage.To[0].Address + ResourceStrings.GetString(-887109229));
                     }
                     catch (Exception)
                     {
+                        item.SubItems.Add(string.Empty);
                     }
                     item.SubItems.Add(objMessage.Subject);
                     item.SubItems.Add(objMessage.Date.ToLongDateString() + ResourceStrings.GetString(-887109221) + objMessage.Date.ToLongTimeString());
@@ -881,13 +900,31 @@ namespace LanvaTor
                     lblcc.Text = ResourceStrings.GetString(-887109333) + msg.DisplayCc;
                     lblbcc.Text = ResourceStrings.GetString(-887109321) + msg.DisplayBcc;
                     lblSubject.Text = ResourceStrings.GetString(-887108928) + msg.Subject;
-                    webBrowser1.DocumentText = msg.BodyHtml;
+                    webBrowser1.DocumentText = SafeHtml(msg.BodyHtml);
                     AttachmentsShow(msg);
                 }
             }
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// The mail's HTML without scripts, and without the addresses that the browser would load by itself; links stay.
+        /// </summary>
+        internal static string SafeHtml(string html)
+        {
+            HtmlSanitizer sanitizer = new HtmlSanitizer();
+            sanitizer.AllowedTags.Add("style");
+            sanitizer.AllowedSchemes.Add("mailto");
+            sanitizer.FilterUrl += (sender, e) =>
+            {
+                if (e.Tag.LocalName != "a" || e.Tag.GetAttribute("href") != e.OriginalUrl)
+                {
+                    e.SanitizedUrl = null;
+                }
+            };
+            return sanitizer.Sanitize(html);
         }
 
         private void AttachmentsShow(MapiMessage msgObj)
@@ -1185,7 +1222,7 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else
+            else if (lvCalender.SelectedItems.Count > 0)
             {
                 string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
@@ -1212,6 +1249,10 @@ namespace LanvaTor
                     messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMsg);
                 }
             }
+            else
+            {
+                MessageBox.Show(ResourceStrings.GetString(-887108861));
+            }
         }
 
 
@@ -1223,7 +1264,7 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else
+            else if (lvCalender.SelectedItems.Count > 0)
             {
                 string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
@@ -1252,7 +1293,10 @@ namespace LanvaTor
 
                 }
             }
-
+            else
+            {
+                MessageBox.Show(ResourceStrings.GetString(-887108861));
+            }
         }
 
         private void rtfToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1262,7 +1306,7 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else
+            else if (lvCalender.SelectedItems.Count > 0)
             {
                 MapiMessage message = MapiMessage.FromMailMessage(messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])]);
                 string subject = message.Subject;
@@ -1296,6 +1340,10 @@ namespace LanvaTor
                     }
                 }
             }
+            else
+            {
+                MessageBox.Show(ResourceStrings.GetString(-887108861));
+            }
         }
 
         private void HtmlToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1305,7 +1353,7 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else
+            else if (lvCalender.SelectedItems.Count > 0)
             {
                 string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
@@ -1333,6 +1381,10 @@ namespace LanvaTor
                     messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultHtml);
                 }
             }
+            else
+            {
+                MessageBox.Show(ResourceStrings.GetString(-887108861));
+            }
         }
 
         private void mhtmlToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1342,7 +1394,7 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else
+            else if (lvCalender.SelectedItems.Count > 0)
             {
                 string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
@@ -1369,6 +1421,10 @@ namespace LanvaTor
                 {
                     messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMhtml);
                 }
+            }
+            else
+            {
+                MessageBox.Show(ResourceStrings.GetString(-887108861));
             }
         }
 

@@ -25,7 +25,7 @@ namespace LanvaTor
             ccLabel.Text = "Cc: " + message.DisplayCc;
             subjectLabel.Text = "Subject: " + message.Subject;
             dateLabel.Text = "Date: " + message.DeliveryTime.ToLongDateString() + " " + message.DeliveryTime.ToLongTimeString();
-            bodyBrowser.DocumentText = message.BodyHtml;
+            bodyBrowser.DocumentText = Dashboard.SafeHtml(message.BodyHtml);
             foreach (MapiAttachment attachment in message.Attachments)
             {
                 attachmentsListBox.Items.Add(attachment.DisplayName);

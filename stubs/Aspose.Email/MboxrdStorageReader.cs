@@ -6,20 +6,31 @@ using MimeKit;
 
 namespace Aspose.Email.Storage.Mbox
 {
-    public sealed class MboxrdStorageReader
+    public sealed class MboxrdStorageReader : System.IDisposable
     {
         private readonly Stream stream;
+
+        private readonly bool leaveOpen;
 
         private bool started;
 
         private bool ended;
 
         /// <summary>
-        /// Reads the mbox in the stream; the stream stays open, as no caller closes the reader.
+        /// Reads the mbox in the stream; disposing the reader closes the stream unless leaveOpen.
         /// </summary>
         public MboxrdStorageReader(Stream stream, bool leaveOpen)
         {
             this.stream = stream;
+            this.leaveOpen = leaveOpen;
+        }
+
+        public void Dispose()
+        {
+            if (!this.leaveOpen)
+            {
+                this.stream.Dispose();
+            }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +23,15 @@ namespace LanvaTor.Tests
                 Assert.StartsWith("Archive" + count + "1", TestSupport.Node(root, "Archive").Text);
                 Assert.StartsWith("notes.txt" + count + "0", TestSupport.Node(root, "notes.txt").Text);
                 Assert.Equal(4, TestSupport.Field<int>(dashboard, "totalmessage"));
+            }
+        }
+
+        [Fact]
+        public void CancellingOpenShowsNoMessageBox()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                Assert.Single(TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "SourceBrowseButton_Click")));
             }
         }
 
@@ -116,6 +126,54 @@ namespace LanvaTor.Tests
                 Assert.Equal(2, node.GetFCount());
                 ListView list = TestSupport.ShowMailbox(dashboard, node);
                 Assert.Equal(new[] { "From eml", "From emlx" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s));
+            }
+        }
+
+        [Fact]
+        public void AMessageWithNoAddressKeepsEachValueInItsColumn()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.TempFolder();
+                File.WriteAllText(Path.Combine(folder, "Unaddressed"), TestSupport.Message("No address", string.Empty).Replace("From: Bob Example <bob@example.com>\nTo: Alice <alice@example.com>\n", string.Empty) +
+                    "\n" + TestSupport.Message("After", string.Empty));
+                ListView list = TestSupport.ShowMailbox(dashboard, TestSupport.Node(TestSupport.Tree(dashboard, folder), "Unaddressed"));
+                Assert.Equal(new[] { "No address", "After" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+            }
+        }
+
+        [Fact]
+        public void AMailboxChosenWhileAnotherIsReadIsListedAlone()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
+                TestSupport.Call(dashboard, "MessageOut", dashboard, new TreeViewEventArgs(TestSupport.Node(root, "Inbox")));
+                Thread first = TestSupport.Field<Thread>(dashboard, "nThread");
+                Thread.Sleep(300);
+                TestSupport.Call(dashboard, "MessageOut", dashboard, new TreeViewEventArgs(TestSupport.Node(root, "Sent.mbox")));
+                Assert.True(first.Join(1000));
+                ListView list = TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Sent.mbox"));
+                Assert.Equal(new[] { "Reply" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+            }
+        }
+
+        [Fact]
+        public void TheTreeAndAnEarlierReadLeaveNoMailboxOpen()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.MailFolder();
+                string subfolders = Path.Combine(folder, "Inbox.x" + ResourceStrings.GetString(-887109170));
+                Directory.CreateDirectory(subfolders);
+                File.WriteAllText(Path.Combine(subfolders, "Child"), TestSupport.Message("Child", string.Empty));
+                MailTreeNode root = TestSupport.Tree(dashboard, folder);
+                TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Inbox"));
+                TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Sent.mbox"));
+                foreach (string mailbox in new[] { "Inbox", Path.Combine("sub", "Archive"), Path.Combine(subfolders, "Child") })
+                {
+                    new FileStream(Path.Combine(folder, mailbox), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+                }
             }
         }
 
