@@ -433,8 +433,8 @@ namespace LanvaTor
                             {
                                 dirNode = new MailTreeNode(fileinfo[0].Name + ResourceStrings.GetString(-887109589) + mboxFileCount.ToString() + ResourceStrings.GetString(-887109584));
                                 dirNode.Name = ResourceStrings.GetString(-887109149);
-                                dirNode.Dofile_Path(fileinfo[0].FullName);
-                                dirNode.SETFCount(mboxFileCount);
+                                dirNode.SetFilePath(fileinfo[0].FullName);
+                                dirNode.SetFileCount(mboxFileCount);
                                 dirNode.Tag = ResourceStrings.GetString(-887109566);
                                 dirNode.ImageIndex = 1;
                                 dirNode.SelectedImageIndex = 2;
@@ -462,7 +462,7 @@ namespace LanvaTor
                             int filecount = dirs[0].GetFiles().Length;
 
                             dirNode = new MailTreeNode(directoryInfo.Name + ResourceStrings.GetString(-887109163) + filecount.ToString() + ResourceStrings.GetString(-887109584));
-                            dirNode.Dofile_Path(dirs[0].FullName);
+                            dirNode.SetFilePath(dirs[0].FullName);
                             try
                             {
                                 if (directoryInfo.GetDirectories(directoryInfo.Name + ResourceStrings.GetString(-887109170)).Length != 0)
@@ -471,7 +471,7 @@ namespace LanvaTor
                                 }
                             }
                             catch (Exception) { }
-                            dirNode.SETFCount(filecount);
+                            dirNode.SetFileCount(filecount);
                             dirNode.Tag = ResourceStrings.GetString(-887109135);
                             dirNode.ToolTipText = dirs[0].FullName;
                             dirNode.ImageIndex = 1;
@@ -498,7 +498,7 @@ namespace LanvaTor
                                 int mboxfilecount = mboxrdStorageReader.GetTotalItemsCount();
                                 mboxrdStorageReader.Dispose();
                                 childNode = new MailTreeNode(file.Name + ResourceStrings.GetString(-887109163) + mboxfilecount.ToString() + ResourceStrings.GetString(-887109584));
-                                childNode.Dofile_Path(file.FullName);
+                                childNode.SetFilePath(file.FullName);
                                 try
                                 {
                                     if (directoryInfo.GetDirectories(file.FullName + ResourceStrings.GetString(-887109170)).Length != 0)
@@ -510,7 +510,7 @@ namespace LanvaTor
                                 {
                                 }
                                 childNode.Tag = ResourceStrings.GetString(-887109566);
-                                childNode.SETFCount(mboxfilecount);
+                                childNode.SetFileCount(mboxfilecount);
                                 childNode.ToolTipText = file.FullName;
                                 childNode.ImageIndex = 1;
                                 childNode.SelectedImageIndex = 2;
@@ -640,13 +640,13 @@ namespace LanvaTor
                         }
 
                         MailTreeNode childNode = (MailTreeNode)e.Node;
-                        nThread = new Thread(() => EMLX_MessageShow(new DirectoryInfo(childNode.GetFile_Path()), childNode.GetFCount()));
+                        nThread = new Thread(() => EMLX_MessageShow(new DirectoryInfo(childNode.GetFilePath()), childNode.GetFileCount()));
                         nThread.Start();
                     }
                     else
                     {
                         DirectoryInfo di = new DirectoryInfo(e.Node.FullPath);
-                        FileStream fileStream = new FileStream(((MailTreeNode)e.Node).GetFile_Path(), FileMode.Open, FileAccess.Read);
+                        FileStream fileStream = new FileStream(((MailTreeNode)e.Node).GetFilePath(), FileMode.Open, FileAccess.Read);
                         mboxReader?.Dispose();
                         mboxReader = new MboxrdStorageReader(fileStream, false);
 

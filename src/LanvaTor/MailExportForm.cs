@@ -54,7 +54,7 @@ namespace LanvaTor
                 return File.Exists(node.Name) ? node.Name : null;
             }
             MailTreeNode mailNode = node as MailTreeNode;
-            return mailNode == null ? null : mailNode.GetFile_Path();
+            return mailNode == null ? null : mailNode.GetFilePath();
         }
 
         /// <summary>

@@ -19,22 +19,22 @@ namespace LanvaTor
         {
         }
 
-        public void Dofile_Path(string path)
+        public void SetFilePath(string path)
         {
             this.filePath = path;
         }
 
-        public string GetFile_Path()
+        public string GetFilePath()
         {
             return this.filePath;
         }
 
-        public void SETFCount(int count)
+        public void SetFileCount(int count)
         {
             this.fileCount = count;
         }
 
-        public int GetFCount()
+        public int GetFileCount()
         {
             return this.fileCount;
         }

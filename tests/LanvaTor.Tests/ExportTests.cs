@@ -114,14 +114,14 @@ namespace LanvaTor.Tests
             string folder = TestSupport.MailFolder();
             string inbox = Path.Combine(folder, "Inbox");
             MailTreeNode mbox = new MailTreeNode("Inbox");
-            mbox.Dofile_Path(inbox);
+            mbox.SetFilePath(inbox);
             mbox.Tag = ResourceStrings.GetString(-887109566);
             Assert.Equal(3, MailExportForm.ReadMessages(mbox, string.Empty).Count);
 
             MailTreeNode messageFolder = new MailTreeNode("Saved");
-            messageFolder.Dofile_Path(Directory.CreateDirectory(Path.Combine(folder, "saved")).FullName);
+            messageFolder.SetFilePath(Directory.CreateDirectory(Path.Combine(folder, "saved")).FullName);
             messageFolder.Tag = ResourceStrings.GetString(-887109135);
-            WriteEml(messageFolder.GetFile_Path(), "One");
+            WriteEml(messageFolder.GetFilePath(), "One");
             Assert.Equal("One", MailExportForm.ReadMessages(messageFolder, string.Empty).Single().Subject);
 
             MailTreeNode plainFolder = new MailTreeNode("sub");

@@ -43,7 +43,7 @@ namespace LanvaTor.Tests
                 string folder = TestSupport.TempFolder();
                 Directory.CreateDirectory(Path.Combine(folder, "empty"));
                 MailTreeNode root = TestSupport.Tree(dashboard, folder);
-                Assert.DoesNotContain(MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>(), n => n.GetFile_Path() != null);
+                Assert.DoesNotContain(MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>(), n => n.GetFilePath() != null);
                 Assert.Equal(0, TestSupport.Field<int>(dashboard, "totalmessage"));
             }
         }
@@ -121,9 +121,9 @@ namespace LanvaTor.Tests
                 byte[] emlx = Encoding.ASCII.GetBytes(TestSupport.Message("From emlx", string.Empty).Substring(eml.IndexOf('\n') + 1));
                 File.WriteAllText(Path.Combine(messages, "2.emlx"), emlx.Length.ToString().PadRight(10) + "\n" + Encoding.ASCII.GetString(emlx) + "<?xml version=\"1.0\"?><plist version=\"1.0\"><dict/></plist>\n");
 
-                MailTreeNode node = MailExportForm.AllNodes(TestSupport.Tree(dashboard, folder).Nodes).OfType<MailTreeNode>().Single(n => n.GetFile_Path() == messages);
+                MailTreeNode node = MailExportForm.AllNodes(TestSupport.Tree(dashboard, folder).Nodes).OfType<MailTreeNode>().Single(n => n.GetFilePath() == messages);
                 Assert.Equal(ResourceStrings.GetString(-887109135), node.Tag);
-                Assert.Equal(2, node.GetFCount());
+                Assert.Equal(2, node.GetFileCount());
                 ListView list = TestSupport.ShowMailbox(dashboard, node);
                 Assert.Equal(new[] { "From eml", "From emlx" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s));
             }

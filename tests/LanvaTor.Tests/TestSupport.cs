@@ -136,7 +136,7 @@ namespace LanvaTor.Tests
 
         internal static MailTreeNode Node(TreeNode root, string fileName)
         {
-            return MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>().First(n => n.GetFile_Path() != null && Path.GetFileName(n.GetFile_Path()) == fileName);
+            return MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>().First(n => n.GetFilePath() != null && Path.GetFileName(n.GetFilePath()) == fileName);
         }
 
         /// <summary>
