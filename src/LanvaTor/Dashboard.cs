@@ -80,11 +80,11 @@ namespace LanvaTor
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem selectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem allToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hasAttachmentToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem noAttachmentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem readToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem unreadToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem readUnreadToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem hasattchmentToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem noAttchmentToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearToolStripMenuItem;
         private System.Windows.Forms.ImageList attachmentLargeImageList;
         private System.Windows.Forms.ImageList menuImageList;
         private System.Windows.Forms.ImageList attachmentImageList;
@@ -1131,7 +1131,7 @@ namespace LanvaTor
             }
         }
 
-        private void readToolStripMenuItem_Click(object sender, EventArgs e)
+        private void hasAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in lvCalender.Items)
             {
@@ -1146,7 +1146,7 @@ namespace LanvaTor
             }
         }
 
-        private void unreadToolStripMenuItem_Click(object sender, EventArgs e)
+        private void noAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in lvCalender.Items)
             {
@@ -1161,7 +1161,7 @@ namespace LanvaTor
             }
         }
 
-        private void readUnreadToolStripMenuItem_Click(object sender, EventArgs e)
+        private void readToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in lvCalender.Items)
             {
@@ -1176,7 +1176,7 @@ namespace LanvaTor
             }
         }
 
-        private void hasattchmentToolStripMenuItem_Click(object sender, EventArgs e)
+        private void unreadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in lvCalender.Items)
             {
@@ -1191,7 +1191,7 @@ namespace LanvaTor
             }
         }
 
-        private void noAttchmentToolStripMenuItem_Click(object sender, EventArgs e)
+        private void clearToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem item in lvCalender.Items)
             {
@@ -1760,11 +1760,11 @@ namespace LanvaTor
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.selectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hasAttachmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.noAttachmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.unreadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.readUnreadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.hasattchmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.noAttchmentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuImageList = new System.Windows.Forms.ImageList(this.components);
             this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
@@ -2526,11 +2526,11 @@ namespace LanvaTor
             // 
             this.selectToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.allToolStripMenuItem,
+            this.hasAttachmentToolStripMenuItem,
+            this.noAttachmentToolStripMenuItem,
             this.readToolStripMenuItem,
             this.unreadToolStripMenuItem,
-            this.readUnreadToolStripMenuItem,
-            this.hasattchmentToolStripMenuItem,
-            this.noAttchmentToolStripMenuItem});
+            this.clearToolStripMenuItem});
             this.selectToolStripMenuItem.Name = ResourceStrings.GetString(-887105358);
             this.selectToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
             this.selectToolStripMenuItem.Size = new System.Drawing.Size(50, 20);
@@ -2545,50 +2545,50 @@ namespace LanvaTor
             this.allToolStripMenuItem.Text = ResourceStrings.GetString(-887105419);
             this.allToolStripMenuItem.Click += new System.EventHandler(this.allToolStripMenuItem_Click);
             // 
+            // hasAttachmentToolStripMenuItem
+            // 
+            this.hasAttachmentToolStripMenuItem.Image = AppResources.AttachmentImage();
+            this.hasAttachmentToolStripMenuItem.Name = ResourceStrings.GetString(-887105528);
+            this.hasAttachmentToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.A)));
+            this.hasAttachmentToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
+            this.hasAttachmentToolStripMenuItem.Text = ResourceStrings.GetString(-887105484);
+            this.hasAttachmentToolStripMenuItem.Click += new System.EventHandler(this.hasAttachmentToolStripMenuItem_Click);
+            // 
+            // noAttachmentToolStripMenuItem
+            // 
+            this.noAttachmentToolStripMenuItem.Image = AppResources.EnvelopeImage();
+            this.noAttachmentToolStripMenuItem.Name = ResourceStrings.GetString(-887105074);
+            this.noAttachmentToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.A)));
+            this.noAttachmentToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
+            this.noAttachmentToolStripMenuItem.Text = ResourceStrings.GetString(-887105031);
+            this.noAttachmentToolStripMenuItem.Click += new System.EventHandler(this.noAttachmentToolStripMenuItem_Click);
+            // 
             // readToolStripMenuItem
             // 
-            this.readToolStripMenuItem.Image = AppResources.AttachmentImage();
-            this.readToolStripMenuItem.Name = ResourceStrings.GetString(-887105528);
-            this.readToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.A)));
+            this.readToolStripMenuItem.Image = AppResources.EnvelopeImage();
+            this.readToolStripMenuItem.Name = ResourceStrings.GetString(-887105130);
+            this.readToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.R)));
             this.readToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
-            this.readToolStripMenuItem.Text = ResourceStrings.GetString(-887105484);
+            this.readToolStripMenuItem.Text = ResourceStrings.GetString(-887105102);
             this.readToolStripMenuItem.Click += new System.EventHandler(this.readToolStripMenuItem_Click);
             // 
             // unreadToolStripMenuItem
             // 
-            this.unreadToolStripMenuItem.Image = AppResources.EnvelopeImage();
-            this.unreadToolStripMenuItem.Name = ResourceStrings.GetString(-887105074);
-            this.unreadToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.A)));
+            this.unreadToolStripMenuItem.Image = AppResources.CheckImage();
+            this.unreadToolStripMenuItem.Name = ResourceStrings.GetString(-887105095);
+            this.unreadToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.U)));
             this.unreadToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
-            this.unreadToolStripMenuItem.Text = ResourceStrings.GetString(-887105031);
+            this.unreadToolStripMenuItem.Text = ResourceStrings.GetString(-887105189);
             this.unreadToolStripMenuItem.Click += new System.EventHandler(this.unreadToolStripMenuItem_Click);
             // 
-            // readUnreadToolStripMenuItem
+            // clearToolStripMenuItem
             // 
-            this.readUnreadToolStripMenuItem.Image = AppResources.EnvelopeImage();
-            this.readUnreadToolStripMenuItem.Name = ResourceStrings.GetString(-887105130);
-            this.readUnreadToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.R)));
-            this.readUnreadToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
-            this.readUnreadToolStripMenuItem.Text = ResourceStrings.GetString(-887105102);
-            this.readUnreadToolStripMenuItem.Click += new System.EventHandler(this.readUnreadToolStripMenuItem_Click);
-            // 
-            // hasattchmentToolStripMenuItem
-            // 
-            this.hasattchmentToolStripMenuItem.Image = AppResources.CheckImage();
-            this.hasattchmentToolStripMenuItem.Name = ResourceStrings.GetString(-887105095);
-            this.hasattchmentToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.U)));
-            this.hasattchmentToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
-            this.hasattchmentToolStripMenuItem.Text = ResourceStrings.GetString(-887105189);
-            this.hasattchmentToolStripMenuItem.Click += new System.EventHandler(this.hasattchmentToolStripMenuItem_Click);
-            // 
-            // noAttchmentToolStripMenuItem
-            // 
-            this.noAttchmentToolStripMenuItem.Image = AppResources.ClearImage();
-            this.noAttchmentToolStripMenuItem.Name = ResourceStrings.GetString(-887105180);
-            this.noAttchmentToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.C)));
-            this.noAttchmentToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
-            this.noAttchmentToolStripMenuItem.Text = ResourceStrings.GetString(-887105266);
-            this.noAttchmentToolStripMenuItem.Click += new System.EventHandler(this.noAttchmentToolStripMenuItem_Click);
+            this.clearToolStripMenuItem.Image = AppResources.ClearImage();
+            this.clearToolStripMenuItem.Name = ResourceStrings.GetString(-887105180);
+            this.clearToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.C)));
+            this.clearToolStripMenuItem.Size = new System.Drawing.Size(253, 22);
+            this.clearToolStripMenuItem.Text = ResourceStrings.GetString(-887105266);
+            this.clearToolStripMenuItem.Click += new System.EventHandler(this.clearToolStripMenuItem_Click);
             // 
             // menuImageList
             // 

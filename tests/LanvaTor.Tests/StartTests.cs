@@ -51,11 +51,11 @@ namespace LanvaTor.Tests
                     return string.Concat(list.Items.Cast<ListViewItem>().Where(i => i.Checked).Select(i => i.ImageIndex));
                 }
                 Assert.Equal("0123", Checked("allToolStripMenuItem_Click"));
-                Assert.Equal("13", Checked("readToolStripMenuItem_Click"));
-                Assert.Equal("02", Checked("unreadToolStripMenuItem_Click"));
-                Assert.Equal("01", Checked("readUnreadToolStripMenuItem_Click"));
-                Assert.Equal("23", Checked("hasattchmentToolStripMenuItem_Click"));
-                Assert.Equal(string.Empty, Checked("noAttchmentToolStripMenuItem_Click"));
+                Assert.Equal("13", Checked("hasAttachmentToolStripMenuItem_Click"));
+                Assert.Equal("02", Checked("noAttachmentToolStripMenuItem_Click"));
+                Assert.Equal("01", Checked("readToolStripMenuItem_Click"));
+                Assert.Equal("23", Checked("unreadToolStripMenuItem_Click"));
+                Assert.Equal(string.Empty, Checked("clearToolStripMenuItem_Click"));
                 TestSupport.Field<CheckBox>(dashboard, "selectAllCheckBox").Checked = true;
                 Assert.Equal(4, list.CheckedItems.Count);
                 TestSupport.Field<CheckBox>(dashboard, "selectAllCheckBox").Checked = false;
