@@ -47,7 +47,7 @@ namespace LanvaTor
         private System.Windows.Forms.Label prvTxt;
         private System.Windows.Forms.Label lblDetails;
         private System.Windows.Forms.Label lblSubject;
-        private System.Windows.Forms.Label lblData;
+        private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
@@ -62,7 +62,7 @@ namespace LanvaTor
         private System.Windows.Forms.ToolStripMenuItem saveEmailToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog sfDlog;
         private System.Windows.Forms.CheckBox selectAllCheckBox;
-        private System.Windows.Forms.ListView lvCalender;
+        private System.Windows.Forms.ListView lvMessages;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;
@@ -281,8 +281,8 @@ namespace LanvaTor
                     tlProNPBr.Visible = false;
                     prsLblept.Visible = false;
                     webBrowser1.DocumentText = string.Empty;
-                    lvCalender.Items.Clear();
-                    lblData.Text = ResourceStrings.GetString(-887106795);
+                    lvMessages.Items.Clear();
+                    lblDate.Text = ResourceStrings.GetString(-887106795);
                     lblSubject.Text = ResourceStrings.GetString(-887108928);
                     lblfrom.Text = ResourceStrings.GetString(-887109363);
                     lblto.Text = ResourceStrings.GetString(-887109345);
@@ -675,7 +675,7 @@ namespace LanvaTor
                 msgFileNameUniqueWiseId = 0;
                 this.Invoke((MethodInvoker)delegate
                 {
-                    lvCalender.Items.Clear();
+                    lvMessages.Items.Clear();
                     tlProNPBr.Visible = true;
                     tlProNPBr.Value = 0;
                     tlProNPBr.Maximum = mboxReader.GetTotalItemsCount();
@@ -716,7 +716,7 @@ namespace LanvaTor
                     item.SubItems.Add(objMessage.Date.ToLongDateString() + ResourceStrings.GetString(-887109221) + objMessage.Date.ToLongTimeString());
                     this.Invoke((MethodInvoker)delegate
                     {
-                        lvCalender.Items.Add(item);
+                        lvMessages.Items.Add(item);
                     });
 
                     bool read = false;
@@ -737,7 +737,7 @@ namespace LanvaTor
                 {
                     try
                     {
-                        lvCalender.Items[0].Selected = true;
+                        lvMessages.Items[0].Selected = true;
                         lbltxt.Text = ResourceStrings.GetString(-887107886) + msgFileNameUniqueWiseId.ToString();
                         tlProNPBr.Visible = false;
                         prsLblept.Visible = false;
@@ -761,7 +761,7 @@ namespace LanvaTor
                 msgFileNameUniqueWiseId = 0;
                 this.Invoke((MethodInvoker)delegate
                 {
-                    lvCalender.Items.Clear();
+                    lvMessages.Items.Clear();
                     tlProNPBr.Visible = true;
                     tlProNPBr.Maximum = fileCount;
                     tlProNPBr.Value = 0;
@@ -805,7 +805,7 @@ namespace LanvaTor
                     {
                         try
                         {
-                            lvCalender.Items.Add(item);
+                            lvMessages.Items.Add(item);
                             if (tlProNPBr.Value < tlProNPBr.Maximum)
                             {
                                 tlProNPBr.Increment(1);
@@ -880,21 +880,21 @@ namespace LanvaTor
 
         private void selectAllCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 item.Checked = selectAllCheckBox.Checked;
             }
         }
 
-        private void lvCalender_SelectedIndexChanged(object sender, EventArgs e)
+        private void lvMessages_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
                 tabControl1.SelectedTab = tabControl1.TabPages[0];
-                if (lvCalender.SelectedItems.Count > 0)
+                if (lvMessages.SelectedItems.Count > 0)
                 {
-                    MapiMessage msg = MapiMessage.FromMailMessage(messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])]);
-                    lblData.Text = msg.DeliveryTime.ToLongDateString() + ResourceStrings.GetString(-887109221) + msg.DeliveryTime.ToLongTimeString();
+                    MapiMessage msg = MapiMessage.FromMailMessage(messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])]);
+                    lblDate.Text = msg.DeliveryTime.ToLongDateString() + ResourceStrings.GetString(-887109221) + msg.DeliveryTime.ToLongTimeString();
                     lblfrom.Text = ResourceStrings.GetString(-887109363) + msg.SenderName;
                     lblto.Text = ResourceStrings.GetString(-887109345) + msg.DisplayTo;
                     lblcc.Text = ResourceStrings.GetString(-887109333) + msg.DisplayCc;
@@ -1076,7 +1076,7 @@ namespace LanvaTor
             {
                 try
                 {
-                    MapiMessage msgObj = MapiMessage.FromMailMessage(messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])]);
+                    MapiMessage msgObj = MapiMessage.FromMailMessage(messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])]);
                     if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && msgObj.Attachments.Count > 0)
                     {
                         Directory.CreateDirectory(folderBrowserDialog1.SelectedPath + ResourceStrings.GetString(-887108825));
@@ -1105,7 +1105,7 @@ namespace LanvaTor
             {
                 try
                 {
-                    MapiMessage msgObj = MapiMessage.FromMailMessage(messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])]);
+                    MapiMessage msgObj = MapiMessage.FromMailMessage(messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])]);
                     if (folderBrowserDialog1.ShowDialog() == DialogResult.OK && msgObj.Attachments.Count > 0)
                     {
                         Directory.CreateDirectory(folderBrowserDialog1.SelectedPath + ResourceStrings.GetString(-887108825));
@@ -1125,7 +1125,7 @@ namespace LanvaTor
 
         private void allToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 item.Checked = true;
             }
@@ -1133,7 +1133,7 @@ namespace LanvaTor
 
         private void hasAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 if (item.ImageIndex == 1 || item.ImageIndex == 3)
                 {
@@ -1148,7 +1148,7 @@ namespace LanvaTor
 
         private void noAttachmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 if (item.ImageIndex == 0 || item.ImageIndex == 2)
                 {
@@ -1163,7 +1163,7 @@ namespace LanvaTor
 
         private void readToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 if (item.ImageIndex == 0 || item.ImageIndex == 1)
                 {
@@ -1178,7 +1178,7 @@ namespace LanvaTor
 
         private void unreadToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 if (item.ImageIndex == 2 || item.ImageIndex == 3)
                 {
@@ -1193,7 +1193,7 @@ namespace LanvaTor
 
         private void clearToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in lvCalender.Items)
+            foreach (ListViewItem item in lvMessages.Items)
             {
                 if (item.ImageIndex == 1 || item.ImageIndex == 3)
                 {
@@ -1222,9 +1222,9 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else if (lvCalender.SelectedItems.Count > 0)
+            else if (lvMessages.SelectedItems.Count > 0)
             {
-                string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
+                string subject = messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
                 {
                     subject = ResourceStrings.GetString(-887109213);
@@ -1246,7 +1246,7 @@ namespace LanvaTor
                 sfDlog.Filter = ResourceStrings.GetString(-887109194);
                 if (sfDlog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMsg);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMsg);
                 }
             }
             else
@@ -1264,9 +1264,9 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else if (lvCalender.SelectedItems.Count > 0)
+            else if (lvMessages.SelectedItems.Count > 0)
             {
-                string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
+                string subject = messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
                 {
                     subject = ResourceStrings.GetString(-887109213);
@@ -1289,7 +1289,7 @@ namespace LanvaTor
 
                 if (sfDlog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultEml);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultEml);
 
                 }
             }
@@ -1306,9 +1306,9 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else if (lvCalender.SelectedItems.Count > 0)
+            else if (lvMessages.SelectedItems.Count > 0)
             {
-                MapiMessage message = MapiMessage.FromMailMessage(messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])]);
+                MapiMessage message = MapiMessage.FromMailMessage(messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])]);
                 string subject = message.Subject;
                 if (subject == string.Empty || subject == null)
                 {
@@ -1353,9 +1353,9 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else if (lvCalender.SelectedItems.Count > 0)
+            else if (lvMessages.SelectedItems.Count > 0)
             {
-                string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
+                string subject = messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
                 {
                     subject = ResourceStrings.GetString(-887109213);
@@ -1378,7 +1378,7 @@ namespace LanvaTor
 
                 if (sfDlog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultHtml);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultHtml);
                 }
             }
             else
@@ -1394,9 +1394,9 @@ namespace LanvaTor
                 var obj = new DemoNoticeDialog();
                 obj.ShowDialog();
             }
-            else if (lvCalender.SelectedItems.Count > 0)
+            else if (lvMessages.SelectedItems.Count > 0)
             {
-                string subject = messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Subject;
+                string subject = messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Subject;
                 if (subject == string.Empty || subject == null)
                 {
                     subject = ResourceStrings.GetString(-887109213);
@@ -1419,7 +1419,7 @@ namespace LanvaTor
 
                 if (sfDlog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvCalender.Items.IndexOf(lvCalender.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMhtml);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMhtml);
                 }
             }
             else
@@ -1452,11 +1452,11 @@ namespace LanvaTor
             }
         }
 
-        private void lvCalender_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lvMessages_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (lvCalender.SelectedItems.Count > 0)
+            if (lvMessages.SelectedItems.Count > 0)
             {
-                int index = lvCalender.Items.IndexOf(lvCalender.SelectedItems[0]);
+                int index = lvMessages.Items.IndexOf(lvMessages.SelectedItems[0]);
                 MapiMessage message = MapiMessage.FromMailMessage(messageList[index]);
                 var obj = new MessagePreviewDialog(message);
                 obj.ShowDialog();
@@ -1479,7 +1479,7 @@ namespace LanvaTor
                 tlProNPBr.Visible = false;
                 prsLblept.Visible = false;
                 lbltxt.Text = ResourceStrings.GetString(-887107886) + msgFileNameUniqueWiseId.ToString();
-                lvCalender.Items[0].Selected = true;
+                lvMessages.Items[0].Selected = true;
             }
             catch (Exception)
             {
@@ -1534,14 +1534,14 @@ namespace LanvaTor
                     prsLblept.Visible = false;
                 }
             }
-            if (lvCalender.CheckedItems.Count <= 0 && lvCalender.Items.Count > 0)
+            if (lvMessages.CheckedItems.Count <= 0 && lvMessages.Items.Count > 0)
             {
                 MessageBox.Show(ResourceStrings.GetString(-887106082), ResourceStrings.GetString(-887106155), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (lvCalender.CheckedItems.Count > 0)
+            else if (lvMessages.CheckedItems.Count > 0)
             {
                 List<MapiMessage> checkedMessages = new List<MapiMessage>();
-                foreach (int index in lvCalender.CheckedIndices)
+                foreach (int index in lvMessages.CheckedIndices)
                 {
                     checkedMessages.Add(MapiMessage.FromMailMessage(messageList[index]));
                 }
@@ -1708,7 +1708,7 @@ namespace LanvaTor
             this.folderImageList = new System.Windows.Forms.ImageList(this.components);
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.selectAllCheckBox = new System.Windows.Forms.CheckBox();
-            this.lvCalender = new System.Windows.Forms.ListView();
+            this.lvMessages = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -1726,7 +1726,7 @@ namespace LanvaTor
             this.prvTxt = new System.Windows.Forms.Label();
             this.lblDetails = new System.Windows.Forms.Label();
             this.lblSubject = new System.Windows.Forms.Label();
-            this.lblData = new System.Windows.Forms.Label();
+            this.lblDate = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.mailTabPage = new System.Windows.Forms.TabPage();
@@ -1991,7 +1991,7 @@ namespace LanvaTor
             this.splitContainer2.Location = new System.Drawing.Point(0, 0);
             this.splitContainer2.Name = ResourceStrings.GetString(-887107490);
             this.splitContainer2.Panel1.Controls.Add(this.selectAllCheckBox);
-            this.splitContainer2.Panel1.Controls.Add(this.lvCalender);
+            this.splitContainer2.Panel1.Controls.Add(this.lvMessages);
             this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
             this.splitContainer2.Size = new System.Drawing.Size(826, 510);
             this.splitContainer2.SplitterDistance = 400;
@@ -2008,33 +2008,33 @@ namespace LanvaTor
             this.selectAllCheckBox.UseVisualStyleBackColor = true;
             this.selectAllCheckBox.CheckedChanged += new System.EventHandler(this.selectAllCheckBox_CheckedChanged);
             // 
-            // lvCalender
+            // lvMessages
             // 
-            this.lvCalender.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
-            this.lvCalender.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.lvCalender.CheckBoxes = true;
-            this.lvCalender.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvMessages.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            this.lvMessages.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lvMessages.CheckBoxes = true;
+            this.lvMessages.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader1,
             this.columnHeader2,
             this.columnHeader3,
             this.columnHeader4,
             this.columnHeader5});
-            this.lvCalender.ContextMenuStrip = this.messageContextMenu;
-            this.lvCalender.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lvCalender.Font = new System.Drawing.Font(ResourceStrings.GetString(-887110431), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lvCalender.FullRowSelect = true;
-            this.lvCalender.GridLines = true;
-            this.lvCalender.HideSelection = false;
-            this.lvCalender.Location = new System.Drawing.Point(0, 0);
-            this.lvCalender.MultiSelect = false;
-            this.lvCalender.Name = ResourceStrings.GetString(-887107559);
-            this.lvCalender.Size = new System.Drawing.Size(398, 508);
-            this.lvCalender.SmallImageList = this.messageImageList;
-            this.lvCalender.TabIndex = 0;
-            this.lvCalender.UseCompatibleStateImageBehavior = false;
-            this.lvCalender.View = System.Windows.Forms.View.Details;
-            this.lvCalender.SelectedIndexChanged += new System.EventHandler(this.lvCalender_SelectedIndexChanged);
-            this.lvCalender.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvCalender_MouseDoubleClick);
+            this.lvMessages.ContextMenuStrip = this.messageContextMenu;
+            this.lvMessages.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvMessages.Font = new System.Drawing.Font(ResourceStrings.GetString(-887110431), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lvMessages.FullRowSelect = true;
+            this.lvMessages.GridLines = true;
+            this.lvMessages.HideSelection = false;
+            this.lvMessages.Location = new System.Drawing.Point(0, 0);
+            this.lvMessages.MultiSelect = false;
+            this.lvMessages.Name = ResourceStrings.GetString(-887107559);
+            this.lvMessages.Size = new System.Drawing.Size(398, 508);
+            this.lvMessages.SmallImageList = this.messageImageList;
+            this.lvMessages.TabIndex = 0;
+            this.lvMessages.UseCompatibleStateImageBehavior = false;
+            this.lvMessages.View = System.Windows.Forms.View.Details;
+            this.lvMessages.SelectedIndexChanged += new System.EventHandler(this.lvMessages_SelectedIndexChanged);
+            this.lvMessages.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvMessages_MouseDoubleClick);
             // 
             // columnHeader1
             // 
@@ -2154,7 +2154,7 @@ namespace LanvaTor
             this.headerPanel.Controls.Add(this.prvTxt);
             this.headerPanel.Controls.Add(this.lblDetails);
             this.headerPanel.Controls.Add(this.lblSubject);
-            this.headerPanel.Controls.Add(this.lblData);
+            this.headerPanel.Controls.Add(this.lblDate);
             this.headerPanel.Controls.Add(this.pictureBox1);
             this.headerPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.headerPanel.Font = new System.Drawing.Font(ResourceStrings.GetString(-887110431), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2200,14 +2200,14 @@ namespace LanvaTor
             this.lblSubject.TabIndex = 1;
             this.lblSubject.Text = ResourceStrings.GetString(-887108928);
             // 
-            // lblData
+            // lblDate
             // 
-            this.lblData.AutoSize = true;
-            this.lblData.Location = new System.Drawing.Point(102, 16);
-            this.lblData.Name = ResourceStrings.GetString(-887106811);
-            this.lblData.Size = new System.Drawing.Size(64, 15);
-            this.lblData.TabIndex = 1;
-            this.lblData.Text = ResourceStrings.GetString(-887106795);
+            this.lblDate.AutoSize = true;
+            this.lblDate.Location = new System.Drawing.Point(102, 16);
+            this.lblDate.Name = ResourceStrings.GetString(-887106811);
+            this.lblDate.Size = new System.Drawing.Size(64, 15);
+            this.lblDate.TabIndex = 1;
+            this.lblDate.Text = ResourceStrings.GetString(-887106795);
             // 
             // pictureBox1
             // 

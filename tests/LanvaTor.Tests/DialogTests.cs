@@ -17,14 +17,14 @@ namespace LanvaTor.Tests
                 list.Items[0].Selected = false;
                 list.Items[1].Selected = true;
                 MouseEventArgs doubleClick = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
-                Form preview = TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "lvCalender_MouseDoubleClick", list, doubleClick)).Single();
+                Form preview = TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "lvMessages_MouseDoubleClick", list, doubleClick)).Single();
                 Assert.IsType<MessagePreviewDialog>(preview);
                 Assert.Equal("Subject: Unread with PDF", TestSupport.Field<Label>(preview, "subjectLabel").Text);
                 Assert.Equal("From: Carol", TestSupport.Field<Label>(preview, "fromLabel").Text);
                 Assert.Equal("report.pdf", TestSupport.Field<ListBox>(preview, "attachmentsListBox").Items.Cast<string>().Single());
 
                 list.SelectedItems.Clear();
-                Form notice = TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "lvCalender_MouseDoubleClick", list, doubleClick)).Single();
+                Form notice = TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "lvMessages_MouseDoubleClick", list, doubleClick)).Single();
                 Assert.IsNotType<MessagePreviewDialog>(notice);
             }
         }

@@ -16,7 +16,7 @@ namespace LanvaTor.Tests
                 Assert.Equal(ResourceStrings.GetString(-887107682), dashboard.Text);
                 Assert.True(TestSupport.Field<ToolStripButton>(dashboard, "trilToolStripButton").Available);
                 Assert.True(TestSupport.Field<ToolStripButton>(dashboard, "toolStripButton8").Available);
-                Assert.Equal(5, TestSupport.Field<ListView>(dashboard, "lvCalender").Columns.Count);
+                Assert.Equal(5, TestSupport.Field<ListView>(dashboard, "lvMessages").Columns.Count);
             }
         }
 
@@ -40,7 +40,7 @@ namespace LanvaTor.Tests
         {
             using (Dashboard dashboard = new Dashboard())
             {
-                ListView list = TestSupport.Field<ListView>(dashboard, "lvCalender");
+                ListView list = TestSupport.Field<ListView>(dashboard, "lvMessages");
                 for (int imageIndex = 0; imageIndex < 4; imageIndex++)
                 {
                     list.Items.Add(new ListViewItem { ImageIndex = imageIndex });

@@ -148,7 +148,7 @@ namespace LanvaTor.Tests
             Thread reading = Field<Thread>(dashboard, "nThread");
             Pump(() => reading == null || !reading.IsAlive);
             Application.DoEvents();
-            return Field<ListView>(dashboard, "lvCalender");
+            return Field<ListView>(dashboard, "lvMessages");
         }
 
         internal static void Pump(Func<bool> done)
