@@ -27,7 +27,7 @@ namespace LanvaTor
         private System.Windows.Forms.ToolStripStatusLabel lbltxt;
         private System.Windows.Forms.NotifyIcon notifyIcon1;
         private System.Windows.Forms.ContextMenuStrip notifyContextMenu;
-        private System.Windows.Forms.ToolStripMenuItem quiteMic;
+        private System.Windows.Forms.ToolStripMenuItem quitMenuItem;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.TreeView foldertreeView;
         private System.Windows.Forms.SplitContainer splitContainer2;
@@ -60,7 +60,7 @@ namespace LanvaTor
         private System.Windows.Forms.ToolStripMenuItem saveAttachmentMenuItem;
         private System.Windows.Forms.ImageList messageImageList;
         private System.Windows.Forms.ToolStripMenuItem saveEmailToolStripMenuItem;
-        private System.Windows.Forms.SaveFileDialog sfDlog;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.CheckBox selectAllCheckBox;
         private System.Windows.Forms.ListView lvMessages;
         private System.Windows.Forms.ColumnHeader columnHeader1;
@@ -90,8 +90,8 @@ namespace LanvaTor
         private System.Windows.Forms.ImageList attachmentImageList;
         private System.Windows.Forms.ToolStripButton batchToolStripButton;
         private System.Windows.Forms.ImageList folderImageList;
-        private System.Windows.Forms.ToolStripProgressBar tlProNPBr;
-        private System.Windows.Forms.ToolStripStatusLabel prsLblept;
+        private System.Windows.Forms.ToolStripProgressBar progressBar;
+        private System.Windows.Forms.ToolStripStatusLabel stopLabel;
         private System.Windows.Forms.PictureBox picBckGround;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         private System.Windows.Forms.SplitContainer splitContainer3;
@@ -157,7 +157,7 @@ namespace LanvaTor
 
         }
 
-        private void quiteMic_Click(object sender, EventArgs e)
+        private void quitMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -169,8 +169,8 @@ namespace LanvaTor
                 if (nThread.ThreadState == System.Threading.ThreadState.Running)
                 {
                     nThread.Abort();
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 }
             }
             foldertreeView.Nodes.Clear();
@@ -278,8 +278,8 @@ namespace LanvaTor
                 this.Invoke((MethodInvoker)delegate
                 {
                     picBckGround.Visible = false;
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                     webBrowser1.DocumentText = string.Empty;
                     lvMessages.Items.Clear();
                     lblDate.Text = ResourceStrings.GetString(-887106795);
@@ -571,8 +571,8 @@ namespace LanvaTor
                 if (nThread.ThreadState == System.Threading.ThreadState.Running)
                 {
                     nThread.Abort();
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 }
             }
             if (foldertreeView.Nodes.Count > 0)
@@ -676,10 +676,10 @@ namespace LanvaTor
                 this.Invoke((MethodInvoker)delegate
                 {
                     lvMessages.Items.Clear();
-                    tlProNPBr.Visible = true;
-                    tlProNPBr.Value = 0;
-                    tlProNPBr.Maximum = mboxReader.GetTotalItemsCount();
-                    prsLblept.Visible = true;
+                    progressBar.Visible = true;
+                    progressBar.Value = 0;
+                    progressBar.Maximum = mboxReader.GetTotalItemsCount();
+                    stopLabel.Visible = true;
                 });
                 MailMessage objMessage = mboxReader.ReadNextMessage();
                 while (objMessage != null)
@@ -739,8 +739,8 @@ namespace LanvaTor
                     {
                         lvMessages.Items[0].Selected = true;
                         lbltxt.Text = ResourceStrings.GetString(-887107886) + msgFileNameUniqueWiseId.ToString();
-                        tlProNPBr.Visible = false;
-                        prsLblept.Visible = false;
+                        progressBar.Visible = false;
+                        stopLabel.Visible = false;
                     }
                     catch (Exception)
                     {
@@ -762,10 +762,10 @@ namespace LanvaTor
                 this.Invoke((MethodInvoker)delegate
                 {
                     lvMessages.Items.Clear();
-                    tlProNPBr.Visible = true;
-                    tlProNPBr.Maximum = fileCount;
-                    tlProNPBr.Value = 0;
-                    prsLblept.Visible = true;
+                    progressBar.Visible = true;
+                    progressBar.Maximum = fileCount;
+                    progressBar.Value = 0;
+                    stopLabel.Visible = true;
                 });
                 foreach (var file in folder.EnumerateFiles())
                 {
@@ -806,9 +806,9 @@ namespace LanvaTor
                         try
                         {
                             lvMessages.Items.Add(item);
-                            if (tlProNPBr.Value < tlProNPBr.Maximum)
+                            if (progressBar.Value < progressBar.Maximum)
                             {
-                                tlProNPBr.Increment(1);
+                                progressBar.Increment(1);
                             }
                         }
                         catch (Exception)
@@ -819,8 +819,8 @@ namespace LanvaTor
                 }
                 this.Invoke((MethodInvoker)delegate
                 {
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 });
             }
             catch (Exception)
@@ -1027,11 +1027,11 @@ namespace LanvaTor
                 if (lvAttachments.SelectedItems.Count > 0)
                 {
                     MapiAttachment attach = attachmentList[lvAttachments.Items.IndexOf(lvAttachments.SelectedItems[0])];
-                    sfDlog.Filter = Path.GetExtension(attach.FileName) + ResourceStrings.GetString(-887108742) + Path.GetExtension(attach.DisplayName);
-                    sfDlog.FileName = Path.GetFileName(attach.FileName);
+                    saveFileDialog.Filter = Path.GetExtension(attach.FileName) + ResourceStrings.GetString(-887108742) + Path.GetExtension(attach.DisplayName);
+                    saveFileDialog.FileName = Path.GetFileName(attach.FileName);
 
-                    if (sfDlog.ShowDialog() == DialogResult.OK)
-                        attach.Save(sfDlog.FileName);
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                        attach.Save(saveFileDialog.FileName);
                 }
                 else
                 {
@@ -1052,11 +1052,11 @@ namespace LanvaTor
                 if (lvAttachments.SelectedItems.Count > 0)
                 {
                     MapiAttachment attach = attachmentList[lvAttachments.Items.IndexOf(lvAttachments.SelectedItems[0])];
-                    sfDlog.Filter = Path.GetExtension(attach.FileName) + ResourceStrings.GetString(-887108742) + Path.GetExtension(attach.DisplayName);
-                    sfDlog.FileName = Path.GetFileName(attach.FileName);
+                    saveFileDialog.Filter = Path.GetExtension(attach.FileName) + ResourceStrings.GetString(-887108742) + Path.GetExtension(attach.DisplayName);
+                    saveFileDialog.FileName = Path.GetFileName(attach.FileName);
 
-                    if (sfDlog.ShowDialog() == DialogResult.OK)
-                        attach.Save(sfDlog.FileName);
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                        attach.Save(saveFileDialog.FileName);
                 }
                 else
                 {
@@ -1242,11 +1242,11 @@ namespace LanvaTor
                     subject = subject.Remove(200, subject.Length - 200);
                 }
 
-                sfDlog.FileName = subject;
-                sfDlog.Filter = ResourceStrings.GetString(-887109194);
-                if (sfDlog.ShowDialog() == DialogResult.OK)
+                saveFileDialog.FileName = subject;
+                saveFileDialog.Filter = ResourceStrings.GetString(-887109194);
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMsg);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(saveFileDialog.FileName, SaveOptions.DefaultMsg);
                 }
             }
             else
@@ -1284,12 +1284,12 @@ namespace LanvaTor
                     subject = subject.Remove(200, subject.Length - 200);
                 }
 
-                sfDlog.FileName = subject;
-                sfDlog.Filter = ResourceStrings.GetString(-887109305);
+                saveFileDialog.FileName = subject;
+                saveFileDialog.Filter = ResourceStrings.GetString(-887109305);
 
-                if (sfDlog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultEml);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(saveFileDialog.FileName, SaveOptions.DefaultEml);
 
                 }
             }
@@ -1327,12 +1327,12 @@ namespace LanvaTor
                     subject = subject.Remove(200, subject.Length - 200);
                 }
 
-                sfDlog.FileName = subject;
-                sfDlog.Filter = ResourceStrings.GetString(-887109292);
+                saveFileDialog.FileName = subject;
+                saveFileDialog.Filter = ResourceStrings.GetString(-887109292);
 
-                if (sfDlog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    using (FileStream fileStreamRtf = new FileStream(sfDlog.FileName, FileMode.Create))
+                    using (FileStream fileStreamRtf = new FileStream(saveFileDialog.FileName, FileMode.Create))
                     using (TextWriter txtWrite = new StreamWriter(fileStreamRtf))
                     {
                         txtWrite.Write(message.BodyRtf);
@@ -1373,12 +1373,12 @@ namespace LanvaTor
                     subject = subject.Remove(200, subject.Length - 200);
                 }
 
-                sfDlog.FileName = subject;
-                sfDlog.Filter = ResourceStrings.GetString(-887109275);
+                saveFileDialog.FileName = subject;
+                saveFileDialog.Filter = ResourceStrings.GetString(-887109275);
 
-                if (sfDlog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultHtml);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(saveFileDialog.FileName, SaveOptions.DefaultHtml);
                 }
             }
             else
@@ -1414,12 +1414,12 @@ namespace LanvaTor
                     subject = subject.Remove(200, subject.Length - 200);
                 }
 
-                sfDlog.FileName = subject;
-                sfDlog.Filter = ResourceStrings.GetString(-887109256);
+                saveFileDialog.FileName = subject;
+                saveFileDialog.Filter = ResourceStrings.GetString(-887109256);
 
-                if (sfDlog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(sfDlog.FileName, SaveOptions.DefaultMhtml);
+                    messageList[lvMessages.Items.IndexOf(lvMessages.SelectedItems[0])].Save(saveFileDialog.FileName, SaveOptions.DefaultMhtml);
                 }
             }
             else
@@ -1435,8 +1435,8 @@ namespace LanvaTor
                 if (nThread.ThreadState == System.Threading.ThreadState.Running)
                 {
                     nThread.Abort();
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 }
             }
             if (mboxFilesList.Count > 0 || foldertreeView.Nodes.Count > 0)
@@ -1467,7 +1467,7 @@ namespace LanvaTor
             }
         }
 
-        private void clrefresh_Click(object sender, EventArgs e)
+        private void stopLabel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1476,8 +1476,8 @@ namespace LanvaTor
                     nThread.Abort();
                 }
 
-                tlProNPBr.Visible = false;
-                prsLblept.Visible = false;
+                progressBar.Visible = false;
+                stopLabel.Visible = false;
                 lbltxt.Text = ResourceStrings.GetString(-887107886) + msgFileNameUniqueWiseId.ToString();
                 lvMessages.Items[0].Selected = true;
             }
@@ -1515,8 +1515,8 @@ namespace LanvaTor
                 if (nThread.ThreadState == System.Threading.ThreadState.Running)
                 {
                     nThread.Abort();
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 }
             }
             DemoNoticeDialog obj = new DemoNoticeDialog();
@@ -1530,8 +1530,8 @@ namespace LanvaTor
                 if (nThread.ThreadState == System.Threading.ThreadState.Running)
                 {
                     nThread.Abort();
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 }
             }
             if (lvMessages.CheckedItems.Count <= 0 && lvMessages.Items.Count > 0)
@@ -1661,8 +1661,8 @@ namespace LanvaTor
                 if (nThread.ThreadState == System.Threading.ThreadState.Running)
                 {
                     nThread.Abort();
-                    tlProNPBr.Visible = false;
-                    prsLblept.Visible = false;
+                    progressBar.Visible = false;
+                    stopLabel.Visible = false;
                 }
             }
             OptionsDialog obj = new OptionsDialog();
@@ -1697,11 +1697,11 @@ namespace LanvaTor
             this.logoToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lbltxt = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tlProNPBr = new System.Windows.Forms.ToolStripProgressBar();
-            this.prsLblept = new System.Windows.Forms.ToolStripStatusLabel();
+            this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
+            this.stopLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.notifyContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.quiteMic = new System.Windows.Forms.ToolStripMenuItem();
+            this.quitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.picBckGround = new System.Windows.Forms.PictureBox();
             this.foldertreeView = new System.Windows.Forms.TreeView();
@@ -1746,7 +1746,7 @@ namespace LanvaTor
             this.attachmentLargeImageList = new System.Windows.Forms.ImageList(this.components);
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
-            this.sfDlog = new System.Windows.Forms.SaveFileDialog();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -1883,8 +1883,8 @@ namespace LanvaTor
             this.statusStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.lbltxt,
-            this.tlProNPBr,
-            this.prsLblept});
+            this.progressBar,
+            this.stopLabel});
             this.statusStrip1.Location = new System.Drawing.Point(0, 571);
             this.statusStrip1.Name = ResourceStrings.GetString(-887105992);
             this.statusStrip1.Size = new System.Drawing.Size(1028, 22);
@@ -1897,25 +1897,25 @@ namespace LanvaTor
             this.lbltxt.Size = new System.Drawing.Size(51, 17);
             this.lbltxt.Text = ResourceStrings.GetString(-887105572);
             // 
-            // tlProNPBr
+            // progressBar
             // 
-            this.tlProNPBr.Margin = new System.Windows.Forms.Padding(400, 3, 1, 3);
-            this.tlProNPBr.Name = ResourceStrings.GetString(-887105556);
-            this.tlProNPBr.Size = new System.Drawing.Size(200, 19);
-            this.tlProNPBr.Visible = false;
+            this.progressBar.Margin = new System.Windows.Forms.Padding(400, 3, 1, 3);
+            this.progressBar.Name = ResourceStrings.GetString(-887105556);
+            this.progressBar.Size = new System.Drawing.Size(200, 19);
+            this.progressBar.Visible = false;
             // 
-            // prsLblept
+            // stopLabel
             // 
-            this.prsLblept.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
-            this.prsLblept.ForeColor = System.Drawing.Color.White;
-            this.prsLblept.Image = AppResources.StopImage();
-            this.prsLblept.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.prsLblept.Margin = new System.Windows.Forms.Padding(10, 3, 0, 2);
-            this.prsLblept.Name = ResourceStrings.GetString(-887105661);
-            this.prsLblept.Size = new System.Drawing.Size(54, 20);
-            this.prsLblept.Text = ResourceStrings.GetString(-887105647);
-            this.prsLblept.Visible = false;
-            this.prsLblept.Click += new System.EventHandler(this.clrefresh_Click);
+            this.stopLabel.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
+            this.stopLabel.ForeColor = System.Drawing.Color.White;
+            this.stopLabel.Image = AppResources.StopImage();
+            this.stopLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.stopLabel.Margin = new System.Windows.Forms.Padding(10, 3, 0, 2);
+            this.stopLabel.Name = ResourceStrings.GetString(-887105661);
+            this.stopLabel.Size = new System.Drawing.Size(54, 20);
+            this.stopLabel.Text = ResourceStrings.GetString(-887105647);
+            this.stopLabel.Visible = false;
+            this.stopLabel.Click += new System.EventHandler(this.stopLabel_Click);
             // 
             // notifyIcon1
             // 
@@ -1927,17 +1927,17 @@ namespace LanvaTor
             // 
             this.notifyContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.notifyContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.quiteMic});
+            this.quitMenuItem});
             this.notifyContextMenu.Name = ResourceStrings.GetString(-887105610);
             this.notifyContextMenu.Size = new System.Drawing.Size(98, 30);
             // 
-            // quiteMic
+            // quitMenuItem
             // 
-            this.quiteMic.Image = AppResources.ExitImage();
-            this.quiteMic.Name = ResourceStrings.GetString(-887105709);
-            this.quiteMic.Size = new System.Drawing.Size(97, 26);
-            this.quiteMic.Text = ResourceStrings.GetString(-887105681);
-            this.quiteMic.Click += new System.EventHandler(this.quiteMic_Click);
+            this.quitMenuItem.Image = AppResources.ExitImage();
+            this.quitMenuItem.Name = ResourceStrings.GetString(-887105709);
+            this.quitMenuItem.Size = new System.Drawing.Size(97, 26);
+            this.quitMenuItem.Text = ResourceStrings.GetString(-887105681);
+            this.quitMenuItem.Click += new System.EventHandler(this.quitMenuItem_Click);
             // 
             // splitContainer1
             // 

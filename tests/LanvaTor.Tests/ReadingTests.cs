@@ -184,9 +184,9 @@ namespace LanvaTor.Tests
             {
                 MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
                 TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Inbox"));
-                TestSupport.Field<ToolStripStatusLabel>(dashboard, "prsLblept").Visible = true;
-                TestSupport.Call(dashboard, "clrefresh_Click", dashboard, EventArgs.Empty);
-                Assert.False(TestSupport.Field<ToolStripStatusLabel>(dashboard, "prsLblept").Visible);
+                TestSupport.Field<ToolStripStatusLabel>(dashboard, "stopLabel").Visible = true;
+                TestSupport.Call(dashboard, "stopLabel_Click", dashboard, EventArgs.Empty);
+                Assert.False(TestSupport.Field<ToolStripStatusLabel>(dashboard, "stopLabel").Visible);
                 Assert.EndsWith("3", TestSupport.Field<ToolStripStatusLabel>(dashboard, "lbltxt").Text);
             }
         }
