@@ -106,13 +106,13 @@ namespace LanvaTor
         MboxrdStorageReader mboxReader;
         DirectoryInfo rootdir = null;
         TLLInterface Easy_Integration = new TLLInterface(AppResources.PopupProductId(), ResourceStrings.GetString(-887109872));
-        int msgFileNameUniqueWiseId = 0;
+        int messageCount = 0;
         string emailFindMethod = string.Empty;
-        int totalmessage = 0;
+        int mailboxCount = 0;
         internal static char[] illegalChar = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '[', ']', '^', '`', '~', '\t', '\n' };
         char[] illegalCharWithData = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '(', ')', ' ' };
 
-        string[] allIllegalCharArray = new string[] {
+        string[] skippedExtensions = new string[] {
             ResourceStrings.GetString(-887107951), ResourceStrings.GetString(-887107940), ResourceStrings.GetString(-887107928),
             ResourceStrings.GetString(-887107913), ResourceStrings.GetString(-887108030), ResourceStrings.GetString(-887108023),
             ResourceStrings.GetString(-887108012), ResourceStrings.GetString(-887107997), ResourceStrings.GetString(-887107987),
@@ -187,7 +187,7 @@ namespace LanvaTor
             try
             {
                 DialogResult result = DialogResult.None;
-                totalmessage = 0;
+                mailboxCount = 0;
                 this.Invoke((MethodInvoker)delegate
                 {
                     result = storagePaths.ShowBrowseDialog();
@@ -263,7 +263,7 @@ namespace LanvaTor
                         foldertreeView.Nodes[0].EnsureVisible();
                     }
 
-                    if (result == DialogResult.OK && totalmessage <= 0)
+                    if (result == DialogResult.OK && mailboxCount <= 0)
                     {
                         MessageBox.Show(ResourceStrings.GetString(-887107778), ResourceStrings.GetString(-887109387), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         foldertreeView.Nodes.Clear();
@@ -355,7 +355,7 @@ namespace LanvaTor
                             childNode.ImageIndex = 3;
                             childNode.SelectedImageIndex = 3;
                             dirNode.Nodes.Add(childNode);
-                            totalmessage++;
+                            mailboxCount++;
                         }
                     }
                     foreach (var dir in directoryInfo.EnumerateDirectories())
@@ -438,7 +438,7 @@ namespace LanvaTor
                                 dirNode.Tag = ResourceStrings.GetString(-887109566);
                                 dirNode.ImageIndex = 1;
                                 dirNode.SelectedImageIndex = 2;
-                                totalmessage++;
+                                mailboxCount++;
                             }
                             else
                             {
@@ -476,7 +476,7 @@ namespace LanvaTor
                             dirNode.ToolTipText = dirs[0].FullName;
                             dirNode.ImageIndex = 1;
                             dirNode.SelectedImageIndex = 2;
-                            totalmessage++;
+                            mailboxCount++;
                         }
                         else
                         {
@@ -491,7 +491,7 @@ namespace LanvaTor
                     {
                         foreach (var file in files)
                         {
-                            if (!dirNode.Nodes.ContainsKey(file.Name) && !allIllegalCharArray.Contains(file.Extension))
+                            if (!dirNode.Nodes.ContainsKey(file.Name) && !skippedExtensions.Contains(file.Extension))
                             {
                                 FileStream fileStream = new FileStream(file.FullName, FileMode.Open, FileAccess.Read);
                                 MboxrdStorageReader mboxrdStorageReader = new MboxrdStorageReader(fileStream, false);
@@ -515,7 +515,7 @@ namespace LanvaTor
                                 childNode.ImageIndex = 1;
                                 childNode.SelectedImageIndex = 2;
                                 dirNode.Nodes.Add(childNode);
-                                totalmessage++;
+                                mailboxCount++;
                             }
                         }
                     }
@@ -672,7 +672,7 @@ namespace LanvaTor
             try
             {
                 messageList.Clear();
-                msgFileNameUniqueWiseId = 0;
+                messageCount = 0;
                 this.Invoke((MethodInvoker)delegate
                 {
                     lvMessages.Items.Clear();
@@ -731,14 +731,14 @@ namespace LanvaTor
                         {
                         }
                     }
-                    msgFileNameUniqueWiseId++;
+                    messageCount++;
                 }
                 this.Invoke((MethodInvoker)delegate
                 {
                     try
                     {
                         lvMessages.Items[0].Selected = true;
-                        lbltxt.Text = ResourceStrings.GetString(-887107886) + msgFileNameUniqueWiseId.ToString();
+                        lbltxt.Text = ResourceStrings.GetString(-887107886) + messageCount.ToString();
                         progressBar.Visible = false;
                         stopLabel.Visible = false;
                     }
@@ -758,7 +758,7 @@ namespace LanvaTor
             try
             {
                 messageList.Clear();
-                msgFileNameUniqueWiseId = 0;
+                messageCount = 0;
                 this.Invoke((MethodInvoker)delegate
                 {
                     lvMessages.Items.Clear();
@@ -815,7 +815,7 @@ namespace LanvaTor
                         {
                         }
                     });
-                    msgFileNameUniqueWiseId++;
+                    messageCount++;
                 }
                 this.Invoke((MethodInvoker)delegate
                 {
@@ -1478,7 +1478,7 @@ namespace LanvaTor
 
                 progressBar.Visible = false;
                 stopLabel.Visible = false;
-                lbltxt.Text = ResourceStrings.GetString(-887107886) + msgFileNameUniqueWiseId.ToString();
+                lbltxt.Text = ResourceStrings.GetString(-887107886) + messageCount.ToString();
                 lvMessages.Items[0].Selected = true;
             }
             catch (Exception)

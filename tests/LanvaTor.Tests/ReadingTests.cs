@@ -22,7 +22,7 @@ namespace LanvaTor.Tests
                 Assert.StartsWith("Sent.mbox" + count + "1", TestSupport.Node(root, "Sent.mbox").Text);
                 Assert.StartsWith("Archive" + count + "1", TestSupport.Node(root, "Archive").Text);
                 Assert.StartsWith("notes.txt" + count + "0", TestSupport.Node(root, "notes.txt").Text);
-                Assert.Equal(4, TestSupport.Field<int>(dashboard, "totalmessage"));
+                Assert.Equal(4, TestSupport.Field<int>(dashboard, "mailboxCount"));
             }
         }
 
@@ -44,7 +44,7 @@ namespace LanvaTor.Tests
                 Directory.CreateDirectory(Path.Combine(folder, "empty"));
                 MailTreeNode root = TestSupport.Tree(dashboard, folder);
                 Assert.DoesNotContain(MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>(), n => n.GetFilePath() != null);
-                Assert.Equal(0, TestSupport.Field<int>(dashboard, "totalmessage"));
+                Assert.Equal(0, TestSupport.Field<int>(dashboard, "mailboxCount"));
             }
         }
 
