@@ -564,7 +564,7 @@ namespace LanvaTor
             return nodeRootNode;
         }
 
-        private void MainMenuHandle(object sender, EventArgs e)
+        private void exportToolStripButton_Click(object sender, EventArgs e)
         {
             if (nThread != null)
             {
@@ -588,7 +588,7 @@ namespace LanvaTor
             }
         }
 
-        private void MessageOut(object sender, TreeViewEventArgs e)
+        private void foldertreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
             if (emailFindMethod == ResourceStrings.GetString(-887110975))
             {
@@ -1015,7 +1015,7 @@ namespace LanvaTor
             }
         }
 
-        private void attachButton_Click(object sender, EventArgs e)
+        private void saveAttachmentMenuItem_Click(object sender, EventArgs e)
         {
             if (Easy_Integration.MyLicense == null || Easy_Integration.MyLicense.IsDemo)
             {
@@ -1040,7 +1040,7 @@ namespace LanvaTor
             }
         }
 
-        private void openFileButton_Click(object sender, EventArgs e)
+        private void lvAttachments_DoubleClick(object sender, EventArgs e)
         {
             if (Easy_Integration.MyLicense == null || Easy_Integration.MyLicense.IsDemo)
             {
@@ -1065,7 +1065,7 @@ namespace LanvaTor
             }
         }
 
-        private void saveAttachmentButton_Click(object sender, EventArgs e)
+        private void saveAllLabel_Click(object sender, EventArgs e)
         {
             if (Easy_Integration.MyLicense == null || Easy_Integration.MyLicense.IsDemo)
             {
@@ -1094,7 +1094,7 @@ namespace LanvaTor
             }
         }
 
-        private void saveAllAttachmentButton_Click(object sender, EventArgs e)
+        private void saveAllPanel_Click(object sender, EventArgs e)
         {
             if (Easy_Integration.MyLicense == null || Easy_Integration.MyLicense.IsDemo)
             {
@@ -1346,7 +1346,7 @@ namespace LanvaTor
             }
         }
 
-        private void HtmlToolStripMenuItem_Click(object sender, EventArgs e)
+        private void htmlToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (Easy_Integration.MyLicense == null || Easy_Integration.MyLicense.IsDemo)
             {
@@ -1578,10 +1578,10 @@ namespace LanvaTor
 
         private void dashboard_Load(object sender, EventArgs e)
         {
-            CopyBackgroundImageOutlook();
+            StartDirectorySearch();
         }
 
-        private void CopyBackgroundImageOutlook()
+        private void StartDirectorySearch()
         {
             this.Invoke((MethodInvoker)delegate
             {
@@ -1827,7 +1827,7 @@ namespace LanvaTor
             this.exportToolStripButton.Name = ResourceStrings.GetString(-887105839);
             this.exportToolStripButton.Size = new System.Drawing.Size(73, 34);
             this.exportToolStripButton.Text = ResourceStrings.GetString(-887105819);
-            this.exportToolStripButton.Click += new System.EventHandler(this.MainMenuHandle);
+            this.exportToolStripButton.Click += new System.EventHandler(this.exportToolStripButton_Click);
             // 
             // batchToolStripButton
             // 
@@ -1972,7 +1972,7 @@ namespace LanvaTor
             this.foldertreeView.SelectedImageIndex = 3;
             this.foldertreeView.Size = new System.Drawing.Size(198, 510);
             this.foldertreeView.TabIndex = 0;
-            this.foldertreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.MessageOut);
+            this.foldertreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.foldertreeView_AfterSelect);
             // 
             // folderImageList
             // 
@@ -2107,7 +2107,7 @@ namespace LanvaTor
             this.htmlToolStripMenuItem.Name = ResourceStrings.GetString(-887107309);
             this.htmlToolStripMenuItem.Size = new System.Drawing.Size(176, 42);
             this.htmlToolStripMenuItem.Text = ResourceStrings.GetString(-887107279);
-            this.htmlToolStripMenuItem.Click += new System.EventHandler(this.HtmlToolStripMenuItem_Click);
+            this.htmlToolStripMenuItem.Click += new System.EventHandler(this.htmlToolStripMenuItem_Click);
             // 
             // mhtmlToolStripMenuItem
             // 
@@ -2329,7 +2329,7 @@ namespace LanvaTor
             this.saveAllPanel.Name = ResourceStrings.GetString(-887104325);
             this.saveAllPanel.Size = new System.Drawing.Size(412, 32);
             this.saveAllPanel.TabIndex = 18;
-            this.saveAllPanel.Click += new System.EventHandler(this.saveAllAttachmentButton_Click);
+            this.saveAllPanel.Click += new System.EventHandler(this.saveAllPanel_Click);
             // 
             // saveAllLabel
             // 
@@ -2343,7 +2343,7 @@ namespace LanvaTor
             this.saveAllLabel.TabIndex = 0;
             this.saveAllLabel.Text = ResourceStrings.GetString(-887104401);
             this.saveAllLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.saveAllLabel.Click += new System.EventHandler(this.saveAttachmentButton_Click);
+            this.saveAllLabel.Click += new System.EventHandler(this.saveAllLabel_Click);
             // 
             // lvAttachments
             // 
@@ -2358,7 +2358,7 @@ namespace LanvaTor
             this.lvAttachments.SmallImageList = this.attachmentImageList;
             this.lvAttachments.TabIndex = 5;
             this.lvAttachments.UseCompatibleStateImageBehavior = false;
-            this.lvAttachments.DoubleClick += new System.EventHandler(this.openFileButton_Click);
+            this.lvAttachments.DoubleClick += new System.EventHandler(this.lvAttachments_DoubleClick);
             // 
             // attachmentContextMenu
             // 
@@ -2376,7 +2376,7 @@ namespace LanvaTor
             this.saveAttachmentMenuItem.Name = ResourceStrings.GetString(-887104051);
             this.saveAttachmentMenuItem.Size = new System.Drawing.Size(118, 26);
             this.saveAttachmentMenuItem.Text = ResourceStrings.GetString(-887104017);
-            this.saveAttachmentMenuItem.Click += new System.EventHandler(this.attachButton_Click);
+            this.saveAttachmentMenuItem.Click += new System.EventHandler(this.saveAttachmentMenuItem_Click);
             // 
             // attachmentImageList
             // 
@@ -2458,7 +2458,7 @@ namespace LanvaTor
             this.exportToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
             this.exportToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
             this.exportToolStripMenuItem.Text = ResourceStrings.GetString(-887103532);
-            this.exportToolStripMenuItem.Click += new System.EventHandler(this.MainMenuHandle);
+            this.exportToolStripMenuItem.Click += new System.EventHandler(this.exportToolStripButton_Click);
             // 
             // toolStripSeparator2
             // 

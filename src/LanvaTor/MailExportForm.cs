@@ -10,7 +10,7 @@ namespace LanvaTor
 {
     /// <summary>
     /// What the conversion and export dialogs share: the choice of format and folder, the messages
-    /// of a mailbox node as Dashboard.MessageOut reads them, and one message written in one of the
+    /// of a mailbox node as the tree selection in Dashboard reads them, and one message written in one of the
     /// five formats of the message menu, named from its subject as Dashboard's save handlers name it.
     /// </summary>
     internal abstract class MailExportForm : Form
@@ -89,7 +89,7 @@ namespace LanvaTor
         }
 
         /// <summary>
-        /// Whether the node stands for a folder of one-file messages, as Dashboard.MessageOut tells it.
+        /// Whether the node stands for a folder of one-file messages, as the tree selection in Dashboard tells it.
         /// </summary>
         private static bool IsMessageFolder(TreeNode node)
         {

@@ -37,7 +37,7 @@ namespace LanvaTor.Tests
                 string folder = TestSupport.MailFolder();
                 TestSupport.ShowMailbox(dashboard, TestSupport.Node(TestSupport.Tree(dashboard, folder), "Inbox"));
                 string[] before = Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
-                foreach (string handler in new[] { "saveEmailToolStripMenuItem_Click", "emlToolStripMenuItem_Click", "rtfToolStripMenuItem_Click", "HtmlToolStripMenuItem_Click", "mhtmlToolStripMenuItem_Click", "attachButton_Click", "saveAllAttachmentButton_Click", "trilToolStripButton_Click" })
+                foreach (string handler in new[] { "saveEmailToolStripMenuItem_Click", "emlToolStripMenuItem_Click", "rtfToolStripMenuItem_Click", "htmlToolStripMenuItem_Click", "mhtmlToolStripMenuItem_Click", "saveAttachmentMenuItem_Click", "saveAllPanel_Click", "trilToolStripButton_Click" })
                 {
                     Form notice = TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, handler, dashboard, EventArgs.Empty)).Single();
                     Assert.IsType<DemoNoticeDialog>(notice);

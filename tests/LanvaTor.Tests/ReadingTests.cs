@@ -148,10 +148,10 @@ namespace LanvaTor.Tests
             using (Dashboard dashboard = TestSupport.NewDashboard())
             {
                 MailTreeNode root = TestSupport.Tree(dashboard, TestSupport.MailFolder());
-                TestSupport.Call(dashboard, "MessageOut", dashboard, new TreeViewEventArgs(TestSupport.Node(root, "Inbox")));
+                TestSupport.Call(dashboard, "foldertreeView_AfterSelect", dashboard, new TreeViewEventArgs(TestSupport.Node(root, "Inbox")));
                 Thread first = TestSupport.Field<Thread>(dashboard, "nThread");
                 Thread.Sleep(300);
-                TestSupport.Call(dashboard, "MessageOut", dashboard, new TreeViewEventArgs(TestSupport.Node(root, "Sent.mbox")));
+                TestSupport.Call(dashboard, "foldertreeView_AfterSelect", dashboard, new TreeViewEventArgs(TestSupport.Node(root, "Sent.mbox")));
                 Assert.True(first.Join(1000));
                 ListView list = TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Sent.mbox"));
                 Assert.Equal(new[] { "Reply" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));

@@ -144,7 +144,7 @@ namespace LanvaTor.Tests
         /// </summary>
         internal static ListView ShowMailbox(Dashboard dashboard, TreeNode node)
         {
-            Call(dashboard, "MessageOut", dashboard, new TreeViewEventArgs(node));
+            Call(dashboard, "foldertreeView_AfterSelect", dashboard, new TreeViewEventArgs(node));
             Thread reading = Field<Thread>(dashboard, "nThread");
             Pump(() => reading == null || !reading.IsAlive);
             Application.DoEvents();
