@@ -396,9 +396,7 @@ namespace LanvaTor
                 throw new ArgumentNullException(ResourceStrings.GetString(-887109575));
             }
 
-            IEnumerable<FileInfo> files = di.EnumerateFiles();
-            var fileschk = files.Where(file => extensions.Contains(file.Extension));
-            return fileschk;
+            return di.EnumerateFiles().Where(file => extensions.Contains(file.Extension));
         }
 
         /// <summary>
@@ -426,7 +424,7 @@ namespace LanvaTor
                             FileStream fileStream = new FileStream(fileinfo[0].FullName, FileMode.Open, FileAccess.Read);
                             MboxrdStorageReader mboxrdStorageReader = new MboxrdStorageReader(fileStream, false);
                             int mboxFileCount = mboxrdStorageReader.GetTotalItemsCount();
-                            string mailshowfile = fileinfo[0].Name + ResourceStrings.GetString(-887109163) + mboxrdStorageReader.GetTotalItemsCount().ToString() + ResourceStrings.GetString(-887109584);
+                            string mailshowfile = fileinfo[0].Name + ResourceStrings.GetString(-887109163) + mboxFileCount.ToString() + ResourceStrings.GetString(-887109584);
                             mboxrdStorageReader.Dispose();
                             var rnode = FindNode(rootNode, mailshowfile);
                             if (rnode.Text != mailshowfile)
@@ -1588,8 +1586,7 @@ namespace LanvaTor
                 picBckGround.Visible = true;
             });
             string FolderPathApplicationData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + ResourceStrings.GetString(-887106131);
-            bool dir = Directory.Exists(FolderPathApplicationData);
-            if (dir)
+            if (Directory.Exists(FolderPathApplicationData))
             {
                 threadBackgroundSearch = new Thread(ThreadBackgroundSearchHandle);
                 thread = new Thread(SearchTheDirectory);
@@ -1619,11 +1616,11 @@ namespace LanvaTor
                         foldertreeView.Nodes.Add(node);
                         node.ImageIndex = 0;
                         node.SelectedImageIndex = 0;
-                        foreach (var chilldir in rootdir.EnumerateDirectories())
+                        foreach (var childDir in rootdir.EnumerateDirectories())
                         {
-                            if (chilldir.Name == ResourceStrings.GetString(-887107845) || chilldir.Name == ResourceStrings.GetString(-887107958))
+                            if (childDir.Name == ResourceStrings.GetString(-887107845) || childDir.Name == ResourceStrings.GetString(-887107958))
                             {
-                                foreach (var subDir in chilldir.EnumerateDirectories())
+                                foreach (var subDir in childDir.EnumerateDirectories())
                                 {
                                     node.Nodes.Add(this.CreateTreeDirectory(subDir, node));
                                 }
@@ -1647,8 +1644,8 @@ namespace LanvaTor
         }
         private void dashboard_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DialogResult dialogResultColsing = MessageBox.Show(ResourceStrings.GetString(-887106231), ResourceStrings.GetString(-887109387), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
-            if (dialogResultColsing == DialogResult.No || dialogResultColsing == System.Windows.Forms.DialogResult.Cancel)
+            DialogResult dialogResultClosing = MessageBox.Show(ResourceStrings.GetString(-887106231), ResourceStrings.GetString(-887109387), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+            if (dialogResultClosing == DialogResult.No || dialogResultClosing == System.Windows.Forms.DialogResult.Cancel)
             {
                 e.Cancel = true;
             }
