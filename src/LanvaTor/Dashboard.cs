@@ -175,14 +175,14 @@ namespace LanvaTor
             }
             foldertreeView.Nodes.Clear();
             threadBackgroundSearch = new Thread(ThreadBackgroundSearchHandle);
-            thread = new Thread(this.SourceBrowseButton_Click);
+            thread = new Thread(this.BrowseMailFolder);
             thread.SetApartmentState(System.Threading.ApartmentState.STA);
             thread.Start();
         }
         /// <summary>
         /// Lets the user pick a folder and builds the folder tree from it.
         /// </summary>
-        private void SourceBrowseButton_Click()
+        private void BrowseMailFolder()
         {
             try
             {
@@ -580,7 +580,7 @@ namespace LanvaTor
             }
             else
             {
-                thread = new Thread(this.SourceBrowseButton_Click);
+                thread = new Thread(this.BrowseMailFolder);
                 thread.SetApartmentState(System.Threading.ApartmentState.STA);
                 thread.Start();
             }
@@ -1444,7 +1444,7 @@ namespace LanvaTor
             }
             else
             {
-                thread = new Thread(this.SourceBrowseButton_Click);
+                thread = new Thread(this.BrowseMailFolder);
                 thread.SetApartmentState(System.Threading.ApartmentState.STA);
                 thread.Start();
             }

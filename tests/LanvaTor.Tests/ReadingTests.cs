@@ -31,7 +31,7 @@ namespace LanvaTor.Tests
         {
             using (Dashboard dashboard = TestSupport.NewDashboard())
             {
-                Assert.Single(TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "SourceBrowseButton_Click")));
+                Assert.Single(TestSupport.CloseDialogs(() => TestSupport.Call(dashboard, "BrowseMailFolder")));
             }
         }
 
