@@ -258,7 +258,7 @@ internal static partial class ResourceStrings
                     // Seed is consumed once here, so caller classification affects only the key
                     // derived at this point.
                     seed = 0;
-                    long checksum = Checksum.xo();
+                    long checksum = Checksum.Compute();
                     up3 ^= (int)((uint)checksum);
                     up3 ^= cur + 173483548 + cur2;
                     up3 ^= (cur ^ -649334284 ^ cur2) + 306;
@@ -344,7 +344,7 @@ internal static partial class ResourceStrings
             bool noCache = (flags & (cur ^ -1497438408) + cur2) != 0;
             bool singleByte = (flags & (cur ^ 113174328) + cur2) != 0;
             flags &= cur + 1316070711 ^ cur2;
-            byte[] decrypted = XorCipher.xm(keyBytes, reader.ReadBytes(flags));
+            byte[] decrypted = XorCipher.Decipher(keyBytes, reader.ReadBytes(flags));
             if ((publicKeyToken != null) != (state == 564585294 - cur - cur2))
             {
                 for (int i = 0; i < flags; i++)
@@ -462,30 +462,30 @@ internal static partial class ResourceStrings
         /// Loops because Stream.Read may return fewer bytes than asked. A short stream throws
         /// EndOfStreamException.
         /// </summary>
-        private void Fill(int cbyte)
+        private void Fill(int count)
         {
-            int num = 0;
-            if (cbyte == 1)
+            int filled = 0;
+            if (count == 1)
             {
-                int num2 = this.instream.ReadByte();
-                if (num2 == -1)
+                int value = this.instream.ReadByte();
+                if (value == -1)
                 {
                     this.ThrowEndOfStream();
                 }
-                this.asByteArrayData[0] = (byte)num2;
+                this.asByteArrayData[0] = (byte)value;
                 return;
             }
-            int num3;
+            int read;
             do
             {
-                num3 = this.instream.Read(this.asByteArrayData, num, cbyte - num);
-                if (num3 == 0)
+                read = this.instream.Read(this.asByteArrayData, filled, count - filled);
+                if (read == 0)
                 {
                     this.ThrowEndOfStream();
                 }
-                num += num3;
+                filled += read;
             }
-            while (num < cbyte);
+            while (filled < count);
         }
 
         public void Dispose()
@@ -511,23 +511,23 @@ internal static partial class ResourceStrings
                 throw new System.ArgumentOutOfRangeException();
             }
             byte[] array = new byte[count];
-            int num = 0;
-            int num2;
+            int total = 0;
+            int read;
             do
             {
-                num2 = this.instream.Read(array, num, count);
-                if (num2 == 0)
+                read = this.instream.Read(array, total, count);
+                if (read == 0)
                 {
                     break;
                 }
-                num += num2;
-                count -= num2;
+                total += read;
+                count -= read;
             }
             while (count > 0);
-            if (num != array.Length)
+            if (total != array.Length)
             {
-                byte[] array2 = new byte[num];
-                System.Buffer.BlockCopy(array, 0, array2, 0, num);
+                byte[] array2 = new byte[total];
+                System.Buffer.BlockCopy(array, 0, array2, 0, total);
                 array = array2;
             }
             return array;

@@ -23,7 +23,7 @@ internal static partial class ResourceStrings
         /// <summary>
         /// The string table is not part of this build, so there is no checksum to fold into the key.
         /// </summary>
-        internal static long xo()
+        internal static long Compute()
         {
             return 0;
         }
@@ -35,7 +35,7 @@ internal static partial class ResourceStrings
         /// The string table is not part of this build, so nothing is deciphered: the data comes back
         /// as it is.
         /// </summary>
-        internal static byte[] xm(byte[] key, byte[] data)
+        internal static byte[] Decipher(byte[] key, byte[] data)
         {
             return data;
         }
