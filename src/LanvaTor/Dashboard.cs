@@ -718,6 +718,7 @@ namespace LanvaTor
                     });
 
                     bool read = false;
+                    int failures = 0;
                     while (!read)
                     {
                         try
@@ -727,6 +728,12 @@ namespace LanvaTor
                         }
                         catch (Exception)
                         {
+                            // A message that fails to read is skipped; a reader that fails more times in a row than the mailbox holds messages is read no further.
+                            if (++failures > progressBar.Maximum)
+                            {
+                                objMessage = null;
+                                read = true;
+                            }
                         }
                     }
                     messageCount++;
@@ -767,7 +774,15 @@ namespace LanvaTor
                 });
                 foreach (var file in folder.EnumerateFiles())
                 {
-                    MailMessage objMessage = MailMessage.Load(file.FullName);
+                    MailMessage objMessage;
+                    try
+                    {
+                        objMessage = MailMessage.Load(file.FullName);
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
                     MapiMessage msg = MapiMessage.FromMailMessage(objMessage);
                     messageList.Add(objMessage);
                     ListViewItem item = new ListViewItem();

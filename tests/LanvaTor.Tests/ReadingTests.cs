@@ -143,6 +143,31 @@ namespace LanvaTor.Tests
         }
 
         [Fact]
+        public void AMessageThatFailsToReadIsSkippedAndTheRestListed()
+        {
+            using (Dashboard dashboard = TestSupport.NewDashboard())
+            {
+                string folder = TestSupport.TempFolder();
+                File.WriteAllText(Path.Combine(folder, "Damaged"), TestSupport.Message("Before", string.Empty) + "\nFrom x@example.com Thu Jan  9 09:00:00 2025\n" + TestSupport.Message("After", string.Empty));
+                string messages = Path.Combine(folder, "Saved", ResourceStrings.GetString(-887109135));
+                Directory.CreateDirectory(messages);
+                foreach (string subject in new[] { "First", "Last" })
+                {
+                    string eml = TestSupport.Message(subject, string.Empty);
+                    File.WriteAllText(Path.Combine(messages, subject + ".eml"), eml.Substring(eml.IndexOf('\n') + 1));
+                }
+                File.WriteAllText(Path.Combine(messages, "Empty.eml"), string.Empty);
+                MailTreeNode root = TestSupport.Tree(dashboard, folder);
+
+                ListView list = TestSupport.ShowMailbox(dashboard, TestSupport.Node(root, "Damaged"));
+                Assert.Equal(new[] { "Before", "After" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                list = TestSupport.ShowMailbox(dashboard, MailExportForm.AllNodes(root.Nodes).OfType<MailTreeNode>().Single(n => n.GetFilePath() == messages));
+                Assert.Equal(new[] { "First", "Last" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(s => s));
+                Assert.False(TestSupport.Field<ToolStripProgressBar>(dashboard, "progressBar").Visible);
+            }
+        }
+
+        [Fact]
         public void AMailboxChosenWhileAnotherIsReadIsListedAlone()
         {
             using (Dashboard dashboard = TestSupport.NewDashboard())
