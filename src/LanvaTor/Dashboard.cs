@@ -679,7 +679,7 @@ namespace LanvaTor
                     progressBar.Maximum = mboxReader.GetTotalItemsCount();
                     stopLabel.Visible = true;
                 });
-                MailMessage objMessage = mboxReader.ReadNextMessage();
+                MailMessage objMessage = MboxReadNextMessage();
                 while (objMessage != null)
                 {
                     messageList.Add(objMessage);
@@ -717,25 +717,7 @@ namespace LanvaTor
                         lvMessages.Items.Add(item);
                     });
 
-                    bool read = false;
-                    int failures = 0;
-                    while (!read)
-                    {
-                        try
-                        {
-                            objMessage = mboxReader.ReadNextMessage();
-                            read = true;
-                        }
-                        catch (Exception)
-                        {
-                            // A message that fails to read is skipped; a reader that fails more times in a row than the mailbox holds messages is read no further.
-                            if (++failures > progressBar.Maximum)
-                            {
-                                objMessage = null;
-                                read = true;
-                            }
-                        }
-                    }
+                    objMessage = MboxReadNextMessage();
                     messageCount++;
                 }
                 this.Invoke((MethodInvoker)delegate
@@ -756,6 +738,25 @@ namespace LanvaTor
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// The mailbox's next message, or null at its end. A message that fails to read is skipped;
+        /// a reader that fails more times in a row than the mailbox holds messages is read no further.
+        /// </summary>
+        private MailMessage MboxReadNextMessage()
+        {
+            for (int failures = 0; failures <= progressBar.Maximum; failures++)
+            {
+                try
+                {
+                    return mboxReader.ReadNextMessage();
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return null;
         }
 
         private void EMLX_MessageShow(DirectoryInfo folder, int fileCount)

@@ -148,7 +148,7 @@ namespace LanvaTor.Tests
             using (Dashboard dashboard = TestSupport.NewDashboard())
             {
                 string folder = TestSupport.TempFolder();
-                File.WriteAllText(Path.Combine(folder, "Damaged"), TestSupport.Message("Before", string.Empty) + "\nFrom x@example.com Thu Jan  9 09:00:00 2025\n" + TestSupport.Message("After", string.Empty));
+                File.WriteAllText(Path.Combine(folder, "Damaged"), "From x@example.com Thu Jan  9 09:00:00 2025\n" + TestSupport.Message("Before", string.Empty) + "\nFrom x@example.com Thu Jan  9 09:00:00 2025\n" + TestSupport.Message("After", string.Empty));
                 string messages = Path.Combine(folder, "Saved", ResourceStrings.GetString(-887109135));
                 Directory.CreateDirectory(messages);
                 foreach (string subject in new[] { "First", "Last" })
