@@ -524,12 +524,12 @@ namespace LanvaTor
                         {
                             if (!isMboxFile)
                             {
-                                var childNode1 = CreateTreeDirectory(childDirInfo, dirNode);
-                                var parentNode = FindNode(dirNode, childNode1.Text);
+                                var childDirNode = CreateTreeDirectory(childDirInfo, dirNode);
+                                var existingNode = FindNode(dirNode, childDirNode.Text);
 
-                                if ((childNode1.Text != string.Empty) && (parentNode != childNode1))
+                                if ((childDirNode.Text != string.Empty) && (existingNode != childDirNode))
                                 {
-                                    dirNode.Nodes.Add(childNode1);
+                                    dirNode.Nodes.Add(childDirNode);
                                 }
                             }
                         }
@@ -550,16 +550,16 @@ namespace LanvaTor
         /// <returns>The matching node, or a new empty node.</returns>
         private MailTreeNode FindNode(MailTreeNode rootNode, string key)
         {
-            MailTreeNode nodeRootNode = new MailTreeNode();
+            MailTreeNode foundNode = new MailTreeNode();
             foreach (MailTreeNode tNode in rootNode.Nodes)
             {
                 if (tNode.Text == key)
                 {
-                    nodeRootNode = tNode;
+                    foundNode = tNode;
                     break;
                 }
             }
-            return nodeRootNode;
+            return foundNode;
         }
 
         private void exportToolStripButton_Click(object sender, EventArgs e)
