@@ -425,12 +425,12 @@ internal static partial class ResourceStrings
     {
         private System.IO.Stream instream;
 
-        private byte[] asByteArrayData;
+        private byte[] buffer;
 
         public ResourceReader(System.IO.Stream instream)
         {
             this.instream = instream;
-            this.asByteArrayData = new byte[4];
+            this.buffer = new byte[4];
         }
 
         public System.IO.Stream GetStream()
@@ -444,13 +444,13 @@ internal static partial class ResourceStrings
         public short ReadInt16()
         {
             this.Fill(2);
-            return (short)((int)this.asByteArrayData[0] | (int)this.asByteArrayData[1] << 8);
+            return (short)(this.buffer[0] | this.buffer[1] << 8);
         }
 
         public int ReadInt32()
         {
             this.Fill(4);
-            return ((int)this.asByteArrayData[0] | (int)this.asByteArrayData[1] << 8 | (int)this.asByteArrayData[2] << 16 | (int)this.asByteArrayData[3] << 24);
+            return this.buffer[0] | this.buffer[1] << 8 | this.buffer[2] << 16 | this.buffer[3] << 24;
         }
 
         private void ThrowEndOfStream()
@@ -472,13 +472,13 @@ internal static partial class ResourceStrings
                 {
                     this.ThrowEndOfStream();
                 }
-                this.asByteArrayData[0] = (byte)value;
+                this.buffer[0] = (byte)value;
                 return;
             }
             int read;
             do
             {
-                read = this.instream.Read(this.asByteArrayData, filled, count - filled);
+                read = this.instream.Read(this.buffer, filled, count - filled);
                 if (read == 0)
                 {
                     this.ThrowEndOfStream();
@@ -497,7 +497,7 @@ internal static partial class ResourceStrings
             {
                 outstream.Close();
             }
-            this.asByteArrayData = null;
+            this.buffer = null;
         }
 
         /// <summary>
